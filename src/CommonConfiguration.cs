@@ -1,0 +1,36 @@
+namespace Autodesk.AutoCAD.Customization
+{
+    internal class CommonConfiguration : ElementBase
+    {
+        public CommonItems CommonItems;
+
+        public new HeaderSection Parent
+        {
+            // Null when the base parent is not a HeaderSection.
+            get { return (base.Parent as HeaderSection); }
+            set { base.Parent = value; }
+        }
+
+        /// <summary>
+        /// Leaves CommonItems null, so PostProcess skips it.
+        /// </summary>
+        public CommonConfiguration()
+            : base(null)
+        {
+        }
+
+        public CommonConfiguration(HeaderSection i)
+            : base(i)
+        {
+            CommonItems = new CommonItems(this);
+        }
+        
+        internal override void PostProcess(ElementBase i)
+ 	    {
+            // Throws InvalidCastException unless the given element is a HeaderSection.
+            base.PostProcess((HeaderSection)i);
+            if (CommonItems != null)
+                CommonItems.PostProcess(this);
+	    }
+    }
+}

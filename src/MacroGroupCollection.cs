@@ -1,0 +1,8 @@
+namespace Autodesk.AutoCAD.Customization {
+    public class MacroGroupCollection : MenuGroupItemsCollection {
+        
+        internal MacroGroupCollection(MenuGroup owner) : 
+                base(owner) {
+        }
+    }
+}

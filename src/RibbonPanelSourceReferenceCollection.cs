@@ -1,0 +1,12 @@
+namespace Autodesk.AutoCAD.Customization {
+    public class RibbonPanelSourceReferenceCollection : RibbonItemsCollectionBase {
+        
+        internal RibbonPanelSourceReferenceCollection() : 
+                base(null) {
+        }
+        
+        internal RibbonPanelSourceReferenceCollection(RibbonTabSource owner) : 
+                base(owner) {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Autodesk.AutoCAD.Customization {
+    internal class RibbonRowPanelItemCollection : RibbonItemCollection {
+        
+        internal RibbonRowPanelItemCollection() : 
+                base(null) {
+        }
+        
+        internal RibbonRowPanelItemCollection(CustomizationElement owner) : 
+                base(owner) {
+        }
+    }
+}
