@@ -28,6 +28,8 @@ namespace Autodesk.AutoCAD.Customization {
             }
         }
         
+        internal BUTTONPREFIX prefix;
+
         internal BUTTONPREFIX _internalPrefix {
             get {
                 return this.prefix;

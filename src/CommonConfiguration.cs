@@ -1,6 +1,6 @@
 namespace Autodesk.AutoCAD.Customization
 {
-    internal class CommonConfiguration : ElementBase
+    internal partial class CommonConfiguration : ElementBase
     {
         public CommonItems CommonItems;
 

@@ -8,10 +8,27 @@ namespace Autodesk.AutoCAD.Customization
 	/// Private class that holds the actual logic for parsing a CUI file.
 	/// </summary>
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-	internal class CustWrap
+	internal partial class CustWrap
 	{	
         static String EXTENSION_XML = ".cui";
         static String EXTENSION_OPC = ".cuix";
+
+		/// <summary>The section this implementation works on.</summary>
+		private readonly CustomizationSection _cs;
+
+		/// <summary>The section whose partial file this one is; null for a main file.</summary>
+		private CustWrap _parentCui;
+
+		internal CustWrap(CustomizationSection cs)
+		{
+			_cs = cs;
+		}
+
+		/// <summary>The section this implementation works on.</summary>
+		internal CustomizationSection Section
+		{
+			get { return _cs; }
+		}
 		
 		#region Nested Types
 

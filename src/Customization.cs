@@ -31,6 +31,11 @@ namespace Autodesk.AutoCAD.Customization
 #pragma warning disable 386
 	public partial class CuiFileCollectionBase : System.Collections.Specialized.StringCollection
 	{
+        /// <summary>
+        /// The element that holds the file list.
+        /// </summary>
+        internal ElementBase Owner { get; set; }
+
         #region Methods
 
         /// <summary>

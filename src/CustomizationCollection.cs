@@ -20,6 +20,87 @@ namespace Autodesk.AutoCAD.Customization {
             this._beginUpdate = false;
         }
         
+        /// <summary>
+        /// The element that holds the collection; held weakly.
+        /// </summary>
+        public CustomizationElement Owner {
+            get { return _owner == null ? null : _owner.Target as CustomizationElement; }
+            set { _owner = value == null ? null : new WeakReference(value); }
+        }
+
+        /// <summary>
+        /// The item at that index.
+        /// </summary>
+        public CustomizationElement this[int index] {
+            get { return (CustomizationElement)List[index]; }
+            set { List[index] = value; }
+        }
+
+        /// <summary>
+        /// Marks the owner modified, unless a file is being parsed.
+        /// </summary>
+        protected virtual void OnModified() {
+            if (!CustomizationSection.IsParsing && Owner != null)
+                Owner.SetIsModified();
+        }
+
+        protected override void OnInsertComplete(int index, object obj) {
+            if (!this._beginUpdate && !CustomizationSection.IsParsing)
+                this.OnModified();
+        }
+
+        /// <summary>
+        /// Drops the UIDs of a removed element and the references to it.
+        /// </summary>
+        internal void RemoveReferences(object obj) {
+            ElementBase.DropReferences(obj as CustomizationElement);
+        }
+
+        public int Add(object value) {
+            return List.Add(value);
+        }
+
+        public int IndexOf(object value) {
+            return List.IndexOf(value);
+        }
+
+        public bool Contains(object value) {
+            return List.Contains(value);
+        }
+
+        public void Insert(int index, object value) {
+            List.Insert(index, value);
+        }
+
+        public void Remove(int index) {
+            List.RemoveAt(index);
+        }
+
+        public void Remove(object value) {
+            List.Remove(value);
+        }
+
+        /// <summary>
+        /// Puts obj where val stands; an element hands its UID on to its replacement.
+        /// </summary>
+        public void Replace(object val, object obj) {
+            int index = IndexOf(val);
+            if (index < 0)
+                return;
+            if (val is CustomizationElement && obj is CustomizationElement)
+                ((CustomizationElement)val).Replace((CustomizationElement)obj);
+            else
+                List[index] = obj;
+        }
+
+        /// <summary>
+        /// Inserts the items in their order from that index.
+        /// </summary>
+        public void InsertRange(int index, ICollection items) {
+            foreach (object item in items)
+                List.Insert(index++, item);
+        }
+
         protected CustomizationCollection(CustomizationElement owner) {
             this.Owner = owner;
         }

@@ -31,6 +31,15 @@ namespace Autodesk.AutoCAD.Customization
 		/// </summary>
 		public virtual void Replace(CustomizationElement replacementElement)
 		{
+			IList list = OwningCollection;
+			int index = list == null ? -1 : list.IndexOf(this);
+			var section = CustomizationSection;
+			if (section != null)
+				section.UIDTable.Remove(ElementID, this);
+			replacementElement.Parent = Parent;
+			replacementElement.ElementID = ElementID;
+			if (index >= 0)
+				list[index] = replacementElement;
 		}
 	}	// class CustomizationElement
 

@@ -14,7 +14,7 @@ namespace Autodesk.AutoCAD.Customization
 	/// Data that defines common settings and user-defined variables.
 	/// See the CommonConfiguration class for a broader description.
 	/// </summary>
-	internal class CommonItems : CustomizationElement
+	internal partial class CommonItems : CustomizationElement
 	{
 		/// <summary>
 		/// The CommonConfiguration containing this CommonItems
@@ -72,6 +72,23 @@ namespace Autodesk.AutoCAD.Customization
 			/// Creates a new comparer.
 			/// </summary>
 			public CaseInsensitiveComparer() {}
+
+			/// <summary>Compares the strings of the two objects, ignoring case.</summary>
+			public int Compare(object x, object y)
+			{
+				return string.Compare(x == null ? null : x.ToString(), y == null ? null : y.ToString(), StringComparison.OrdinalIgnoreCase);
+			}
+
+			/// <summary>True when the strings of the two objects differ only in case.</summary>
+			public new bool Equals(object x, object y)
+			{
+				return Compare(x, y) == 0;
+			}
+
+			public int GetHashCode(object obj)
+			{
+				return obj == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(obj.ToString());
+			}
 		}
 		
 		/// <summary>
@@ -248,7 +265,7 @@ namespace Autodesk.AutoCAD.Customization
 	/// <summary>
 	/// Represents a property defined in the CUI file.
 	/// </summary>
-	public abstract class ObjectPropertyBase : CustomizationElement, INotifyPropertyChanged
+	public abstract partial class ObjectPropertyBase : CustomizationElement, INotifyPropertyChanged
 	{
         internal  ObjectPropertyBase() : base(null) {}
 		
@@ -277,7 +294,7 @@ namespace Autodesk.AutoCAD.Customization
 	/// <summary>
 	/// Represents a general property defined in the CUI file.
 	/// </summary>
-	public class ObjectProperty : ObjectPropertyBase
+	public partial class ObjectProperty : ObjectPropertyBase
 	{
 		public override void FillPropertyBag(IPropertyBag i)
         {
@@ -383,6 +400,25 @@ namespace Autodesk.AutoCAD.Customization
         }
 		
 		private EventHandler h;
+
+        internal CustomizationModification(CustomizationSection parent, EventHandler handler)
+        {
+            Parent = parent;
+            h = handler;
+        }
+
+        /// <summary>True while a file is parsed.</summary>
+        internal bool IsParsing
+        {
+            get { return CustomizationSection.IsParsing; }
+        }
+
+        /// <summary>Tells the handler that the section changed.</summary>
+        internal void OnModified()
+        {
+            if (h != null)
+                h(Parent, EventArgs.Empty);
+        }
     }
     
     internal class ModificationItem
@@ -403,6 +439,11 @@ namespace Autodesk.AutoCAD.Customization
 			_owner = owner;
 		}
         
+
+		private void OnModified()
+		{
+			_owner.OnModified();
+		}
 
 		/// <summary/>
 		protected override void OnRemoveComplete(int index, object value)

@@ -32,6 +32,121 @@ namespace Autodesk.AutoCAD.Customization {
 		
 		private WeakReference _parent;
 
+		/// <summary>
+		/// The element that holds this one; held weakly, as the parent holds its children.
+		/// </summary>
+		public ElementBase Parent {
+			get { return _parent == null ? null : _parent.Target as ElementBase; }
+			set { _parent = value == null ? null : new WeakReference(value); }
+		}
+
+		/// <summary>
+		/// Records a change of this element: marks it modified.
+		/// </summary>
+		internal virtual void UpdateRevision() {
+			SetIsModified();
+		}
+
+		/// <summary>
+		/// Sets a field; a change outside parsing updates the revision.
+		/// </summary>
+		internal void Set<T>(ref T field, T value) {
+			if (System.Collections.Generic.EqualityComparer<T>.Default.Equals(field, value))
+				return;
+			field = value;
+			if (!CustomizationSection.IsParsing)
+				UpdateRevision();
+		}
+
+		/// <summary>
+		/// The child elements and collections of elements this element holds.
+		/// </summary>
+		internal virtual System.Collections.IEnumerable Children() {
+			yield break;
+		}
+
+		/// <summary>
+		/// The collection of this element that holds a child of the given kind; null when none.
+		/// </summary>
+		internal virtual System.Collections.IList CollectionFor(ElementBase child) {
+			return null;
+		}
+
+		/// <summary>
+		/// Puts this element into its parent's collection: -1 appends, otherwise the position.
+		/// </summary>
+		internal void AddToParent(int index) {
+			var list = Parent == null ? null : Parent.CollectionFor(this);
+			if (list == null || list.Contains(this))
+				return;
+			if (index < 0 || index > list.Count)
+				list.Add(this);
+			else
+				list.Insert(index, this);
+		}
+
+		/// <summary>
+		/// Post-processes this element and everything below it: parent links, collection owners,
+		/// and the UID table of the section.
+		/// </summary>
+		internal void PostProcessTree(ElementBase parent) {
+			PostProcess(parent);
+			var ce = this as CustomizationElement;
+			if (ce != null)
+				ce.Register();
+			foreach (object child in Children()) {
+				if (child is CustomizationCollection)
+					((CustomizationCollection)child).PostProcessCollection(this as CustomizationElement);
+				else if (child is MenuGroupItemsCollection)
+					((MenuGroupItemsCollection)child).PostProcessCollection(this as MenuGroup);
+				if (child is ElementBase)
+					((ElementBase)child).PostProcessTree(this);
+				else if (child is System.Collections.IEnumerable && !(child is string))
+					foreach (object item in (System.Collections.IEnumerable)child)
+						if (item is ElementBase)
+							((ElementBase)item).PostProcessTree(this);
+			}
+		}
+
+		/// <summary>
+		/// A removed element leaves the UID table with everything below it; elements that refer to
+		/// it drop the reference, and workspace-style references to it leave their collections.
+		/// </summary>
+		internal static void DropReferences(CustomizationElement removed) {
+			var section = removed == null ? null : removed.CustomizationSection;
+			if (section == null || CustomizationSection.IsParsing)
+				return;
+			foreach (ElementBase e in removed.Descendants())
+				if (e is CustomizationElement)
+					section.UIDTable.Remove(((CustomizationElement)e).ElementID, (CustomizationElement)e);
+			string uid = removed.ElementID;
+			foreach (ElementBase e in System.Linq.Enumerable.ToList(section.Descendants())) {
+				var r = e as CustomizationElement;
+				if (r == null || r.RefID != uid)
+					continue;
+				if (!r.RemovedWithTarget)
+					r.RefID = null;
+				else if (r.OwningCollection != null)
+					r.OwningCollection.Remove(r);
+			}
+		}
+
+		/// <summary>
+		/// This element and every element below it.
+		/// </summary>
+		internal System.Collections.Generic.IEnumerable<ElementBase> Descendants() {
+			yield return this;
+			foreach (object child in Children()) {
+				var items = child is ElementBase ? new object[] { child } : child as System.Collections.IEnumerable;
+				if (items == null || child is string)
+					continue;
+				foreach (object item in items)
+					if (item is ElementBase)
+						foreach (ElementBase e in ((ElementBase)item).Descendants())
+							yield return e;
+			}
+		}
+
 		public CustomizationSection CustomizationSection {
 			get {
 				if (this is CustomizationSection) return this as CustomizationSection;

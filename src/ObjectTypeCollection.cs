@@ -19,6 +19,19 @@ namespace Autodesk.AutoCAD.Customization {
           }
       }
 
+        /// <summary>
+        /// Raised when the collection changes.
+        /// </summary>
+        public event NotifyCollectionChangedEventHandler CollectionChanged {
+            add { collectionChanged += value; }
+            remove { collectionChanged -= value; }
+        }
+
+        internal void OnCollectionChanged(NotifyCollectionChangedAction action) {
+            if (collectionChanged != null)
+                collectionChanged(this, new NotifyCollectionChangedEventArgs(action));
+        }
+
         protected override void OnInsertComplete(int index, object value)
         {
             base.OnInsertComplete(index, value);

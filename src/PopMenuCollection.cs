@@ -36,5 +36,27 @@ namespace Autodesk.AutoCAD.Customization {
         internal bool AddPopMenu(PopMenu popMenu) {
             return this.AddPopMenu(popMenu, null);
         }
+
+        /// <summary>
+        /// Appends the pop menu with the alias given, or, when none is, with the next free
+        /// POP number: from nextPopNum for a menu, from nextContextNum for a shortcut menu.
+        /// False when the menu is already in the collection.
+        /// </summary>
+        internal bool AddPopMenu(PopMenu popMenu, string alias) {
+            if (popMenu == null || this.Contains(popMenu))
+                return false;
+            while (alias == null) {
+                int num = popMenu.IsShortcutMenu ? this.nextContextNum++ : this.nextPopNum++;
+                alias = "POP" + num;
+                foreach (PopMenu pm in this)
+                    if (pm.Aliases.Contains(alias))
+                        alias = null;
+            }
+            if (!popMenu.Aliases.Contains(alias))
+                popMenu.Aliases.Insert(0, alias);
+            popMenu.Parent = this.Owner;
+            this.Add(popMenu);
+            return true;
+        }
     }
 }

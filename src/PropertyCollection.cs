@@ -18,6 +18,19 @@ namespace Autodesk.AutoCAD.Customization {
         {
         }
         
+        /// <summary>
+        /// Raised when the collection changes.
+        /// </summary>
+        public event NotifyCollectionChangedEventHandler CollectionChanged {
+            add { collectionChanged += value; }
+            remove { collectionChanged -= value; }
+        }
+
+        internal void OnCollectionChanged(NotifyCollectionChangedAction action) {
+            if (collectionChanged != null)
+                collectionChanged(this, new NotifyCollectionChangedEventArgs(action));
+        }
+
         public void Remove(ObjectPropertyBase val) {
             if (this.Contains(val)) {
                 this.Remove(this.IndexOf(val));
@@ -57,6 +70,23 @@ namespace Autodesk.AutoCAD.Customization {
     public partial class AscendingNameSorter : IComparer {
         
         public AscendingNameSorter() {
+        }
+
+        /// <summary>
+        /// Orders by the elements' names, ignoring case.
+        /// </summary>
+        public int Compare(object x, object y) {
+            return string.Compare(NameOf(x), NameOf(y), StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static string NameOf(object o) {
+            if (o is MenuMacro)
+                return ((MenuMacro)o).Macro == null ? null : ((MenuMacro)o).Macro.Name;
+            if (o is CustomizationElement)
+                return ((CustomizationElement)o).Name;
+            if (o is MacroGroup)
+                return ((MacroGroup)o).Name;
+            return o == null ? null : o.ToString();
         }
     }
 }

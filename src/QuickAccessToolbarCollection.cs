@@ -32,6 +32,16 @@ namespace Autodesk.AutoCAD.Customization {
             return clone;
         }
         
+        /// <summary>
+        /// The quick access toolbar that has the alias; null when none has.
+        /// </summary>
+        internal QuickAccessToolbar FindToolbarWithAlias(string alias) {
+            foreach (QuickAccessToolbar tb in this)
+                if (tb.Aliases.Contains(alias))
+                    return tb;
+            return null;
+        }
+
         private void stripDuplicateAliases(AliasCollection aliases) {
             if ((aliases != null)) {
                 for (int i = (aliases.Count - 1); (0 <= i); i--) {

@@ -9,7 +9,10 @@ namespace Autodesk.AutoCAD.Customization {
                     CustomizationElement source, 
                     CustomizationElement reference, 
                     ref ContainerCloneAction cloneAction) {
-            return null;
+            int index = reference == null ? -1 : this.IndexOf(reference);
+            CustomizationElement clone = source.CopyTo(this.Owner, index);
+            cloneAction = ContainerCloneAction.Copied;
+            return clone;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Autodesk.AutoCAD.Customization
 	/// <summary>
 	/// RibbonRoot
 	/// </summary>
-	public class RibbonRoot : CustomizationElement
+	public partial class RibbonRoot : CustomizationElement
 	{
 		/// <summary>
 		/// Constructor.  
@@ -40,7 +40,7 @@ namespace Autodesk.AutoCAD.Customization
 	/// <summary>
 	/// A subelement of a ribbon panel.
 	/// </summary>
-	public class RibbonPanelSourceReference : RibbonItem
+	public partial class RibbonPanelSourceReference : RibbonItem
 	{
 		/// <summary>
 		/// For internal use only.

@@ -13,6 +13,28 @@ namespace Autodesk.AutoCAD.Customization {
             return this.Clone((Toolbar)source, reference, ref cloneAction);
         }
         
+        /// <summary>
+        /// A tool panel made from the toolbar, before the reference (at the end when none); its
+        /// aliases, which the collection already holds, are stripped.
+        /// </summary>
+        public ToolPanel Clone(Toolbar source, ToolPanel reference, ref ContainerCloneAction cloneAction) {
+            int index = reference == null ? -1 : this.IndexOf(reference);
+            ToolPanel clone = new ToolPanel(source, this.Owner, index);
+            this.stripDuplicateAliases(clone.Aliases);
+            cloneAction = ContainerCloneAction.Copied;
+            return clone;
+        }
+
+        /// <summary>
+        /// The tool panel that has the alias; null when none has.
+        /// </summary>
+        internal ToolPanel FindToolPanelWithAlias(string alias) {
+            foreach (ToolPanel tp in this)
+                if (tp.Aliases.Contains(alias))
+                    return tp;
+            return null;
+        }
+
         private void stripDuplicateAliases(AliasCollection aliases) {
             if ((aliases != null)) {
                 for (int i = (aliases.Count - 1); (0 <= i); i--) {

@@ -39,5 +39,15 @@ namespace Autodesk.AutoCAD.Customization
 				m_revision = value;
 			}
 		}
+
+		/// <summary>
+		/// A changed element takes the library's current revision and is marked modified.
+		/// </summary>
+		internal override void UpdateRevision()
+		{
+			if (m_revision != null)
+				m_revision = CustomizationSection.GetRev();
+			base.UpdateRevision();
+		}
 	}	// abstract class VersionableElement
 }

@@ -6,7 +6,7 @@ namespace Autodesk.AutoCAD.Customization
     /// A pop menu within a Workspace
 	/// </summary>
 #pragma warning disable 618
-    public class WorkspacePopMenu : CustomizationElement
+    public partial class WorkspacePopMenu : CustomizationElement
     {
         /// <summary>
         /// The MenuGroup containing this WorkspacePopMenu

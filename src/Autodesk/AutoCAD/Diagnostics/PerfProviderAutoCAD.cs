@@ -102,4 +102,12 @@ namespace Autodesk.AutoCAD.Diagnostics {
             [System.Runtime.InteropServices.FieldOffsetAttribute(12)]
             internal int Reserved;
         }
+
+        internal bool TemplateTwoStringsEventTemplate(ref EventDescriptor eventDescriptor, string value1, string value2) {
+            throw new System.NotImplementedException("issue 9: Performance events");
+        }
+
+        internal bool TemplateEventDescriptor(ref EventDescriptor eventDescriptor) {
+            throw new System.NotImplementedException("issue 9: Performance events");
+        }
     }}
