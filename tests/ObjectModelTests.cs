@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using Xunit;
 
@@ -5,27 +7,196 @@ namespace Autodesk.AutoCAD.Customization.Tests
 {
 	public class ObjectModelTests
 	{
+		private static CustomizationSection NewSection(out MenuMacro macro)
+		{
+			var cs = new CustomizationSection();
+			macro = new MenuMacro(new MacroGroup("Group", cs.MenuGroup), "Line", "^C^C_line", "tag");
+			return cs;
+		}
+
 		[Fact]
 		public void NewElementsJoinTheirParentsAndTheUidTable()
 		{
-			var cs = new CustomizationSection();
-			Assert.NotNull(cs.MenuGroup);
+			MenuMacro macro;
+			var cs = NewSection(out macro);
 			Assert.NotNull(cs.Workspaces);
 			Assert.NotNull(cs.CuiFileVersion);
-			var mg = new MacroGroup("Group", cs.MenuGroup);
-			var macro = new MenuMacro(mg, "Line", "^C^C_line", "tag");
-			var tb = new Toolbar("Draw", cs.MenuGroup);
-			var button = new ToolbarButton(tb, macro, -1);
-			var pop = new PopMenu("File", null, "F", cs.MenuGroup);
-			var item = new PopMenuItem(macro, "Line", pop, -1);
-			Assert.Same(mg, cs.MenuGroup.MacroGroups[0]);
-			Assert.Same(macro, mg.MenuMacros[0]);
-			Assert.Same(button, tb.ToolbarItems[0]);
-			Assert.Same(item, pop.PopMenuItems[0]);
-			foreach (CustomizationElement e in new CustomizationElement[] { macro, tb, button, pop, item })
+			var mg = cs.MenuGroup;
+			var tb = new Toolbar("Draw", mg);
+			var pop = new PopMenu("File", null, "F", mg);
+			var image = new ImageMenu(mg, "Images");
+			var screen = new ScreenMenu(mg, "Screen");
+			var tablet = new TabletMenu(mg);
+			var buttons = new ButtonGroup("Mouse", false, mg);
+			var panel = new ToolPanel("Panel", mg);
+			var qat = new QuickAccessToolbar("Quick", mg);
+			var ribbonPanel = new RibbonPanelSource("Home", mg.RibbonRoot);
+			var tab = new RibbonTabSource("HomeTab", mg.RibbonRoot);
+			var objectType = new ObjectType(mg, null, "LINE", true, false);
+			var elements = new CustomizationElement[] { macro, tb, new ToolbarButton(tb, macro, -1), new ToolbarFlyout(tb, tb, true, -1),
+				new ToolbarControl(tb, "Layer", -1), pop, new PopMenuItem(macro, "Line", pop, -1), image, new ImageMenuItem(image, macro),
+				screen, new ScreenMenuItem(screen, macro), tablet, new TabletMenuItem(tablet, macro), buttons, new ButtonItem(buttons, macro),
+				panel, qat, new MenuAccelerator(macro, mg), new TemporaryOverride(mg, macro), new DoubleClickAction(mg, "ID_Dbl", "LINE", "p", macro),
+				objectType, new ObjectProperty(objectType, "Color"), ribbonPanel, tab, new RibbonPanelSourceReference(tab),
+				new RibbonRow(ribbonPanel), new PanelSet("Set", mg) };
+			foreach (CustomizationElement e in elements)
+			{
 				Assert.Same(e, cs.LookupElement(e.ElementID));
+				Assert.True(e.OwningCollection.Contains(e));
+			}
+			Assert.Equal(elements.Length, new HashSet<string>(System.Linq.Enumerable.Select(elements, e => e.ElementID)).Count);
+			Assert.Same(elements[^1], mg.PanelSets[0]);
 			Assert.Equal("Line", macro.Macro.Name);
-			Assert.Equal(macro.ElementID, button.RefID);
+			Assert.Equal(macro.ElementID, ((ToolbarButton)elements[2]).RefID);
+		}
+
+		[Fact]
+		public void ChangesReachTheModifiedFlagsOutsideParsingOnly()
+		{
+			MenuMacro macro;
+			var cs = NewSection(out macro);
+			var ws = new Workspace(cs, "Drafting");
+			var tb = new Toolbar("Draw", cs.MenuGroup);
+			var wsTb = new WorkspaceToolbar(ws, tb.ElementID, "ACAD");
+			Assert.True(cs.HeaderSectionIsModified);
+			Assert.True(cs.MenuGroup.IsModified);
+			CustomizationSection.IsParsing = true;
+			try
+			{
+				cs = NewSection(out macro);
+				ws = new Workspace(cs, "Drafting");
+				macro.Macro.Command = "^C^C_circle";
+				new Toolbar("Parsed", cs.MenuGroup);
+			}
+			finally
+			{
+				CustomizationSection.IsParsing = false;
+			}
+			Assert.False(cs.HeaderSectionIsModified);
+			Assert.False(cs.WorkspacesAreModified);
+			Assert.False(cs.MenuGroup.IsModified);
+			ws.Note = "changed";
+			Assert.True(cs.WorkspacesAreModified);
+			macro.Macro.Command = "^C^C_arc";
+			Assert.True(cs.MenuGroup.IsModified);
+			int fired = 0;
+			cs.Modified += (o, e) => fired++;
+			cs.SetIsModified();
+			Assert.Equal(1, fired);
+		}
+
+		[Fact]
+		public void CollectionUpdatesMarkTheOwnerOnceAtEndUpdate()
+		{
+			var cs = new CustomizationSection();
+			Workspace ws;
+			CustomizationSection.IsParsing = true;
+			try
+			{
+				ws = new Workspace(cs, "Drafting");
+			}
+			finally
+			{
+				CustomizationSection.IsParsing = false;
+			}
+			ws.WorkspaceToolbars.BeginUpdate();
+			ws.WorkspaceToolbars.Add(new WorkspaceToolbar());
+			Assert.False(cs.WorkspacesAreModified);
+			ws.WorkspaceToolbars.EndUpdate();
+			Assert.True(cs.WorkspacesAreModified);
+		}
+
+		[Fact]
+		public void InsertCopyReplaceAndRemoveKeepUidsAndReferences()
+		{
+			MenuMacro macro;
+			var cs = NewSection(out macro);
+			var mg = cs.MenuGroup;
+			var tb = new Toolbar("Draw", mg);
+			var last = new ToolbarButton(tb, macro, -1);
+			var first = new ToolbarButton(tb, macro, 0);
+			Assert.Same(first, tb.ToolbarItems[0]);
+			var copy = (ToolbarButton)tb.ToolbarItems.Clone(last, first);
+			Assert.Same(copy, tb.ToolbarItems[0]);
+			Assert.NotEqual(last.ElementID, copy.ElementID);
+			Assert.Equal(macro.ElementID, copy.RefID);
+			Assert.Same(copy, cs.LookupElement(copy.ElementID));
+
+			var action = ContainerCloneAction.None;
+			var tbCopy = (Toolbar)mg.Toolbars.Clone(tb, null, ref action);
+			Assert.Equal(ContainerCloneAction.Copied, action);
+			Assert.Equal(3, tbCopy.ToolbarItems.Count);
+			Assert.Empty(tbCopy.Aliases);
+			Assert.Same(tb, mg.Toolbars.FindToolbarWithAlias("DRAW"));
+
+			var replacement = new ToolbarButton();
+			tb.ToolbarItems.Replace(last, replacement);
+			Assert.Same(replacement, tb.ToolbarItems[2]);
+			Assert.Same(replacement, cs.LookupElement(last.ElementID));
+
+			var ws = new Workspace(cs, "Drafting");
+			new WorkspaceToolbar(ws, tb.ElementID, "ACAD");
+			mg.Toolbars.Remove(tb);
+			Assert.Null(cs.LookupElement(tb.ElementID));
+			Assert.Null(cs.LookupElement(first.ElementID));
+			Assert.Empty(ws.WorkspaceToolbars);
+			macro.Parent.MenuMacros.Remove(macro);
+			Assert.Null(tbCopy.ToolbarItems[0].RefID);
+			Assert.Null(cs.LookupElement(macro.ElementID));
+		}
+
+		[Fact]
+		public void PopMenusTakeTheNextFreePopNumber()
+		{
+			var cs = new CustomizationSection();
+			var pops = cs.MenuGroup.PopMenus;
+			var taken = new PopMenu("Taken", new StringCollection { "POP1" }, null, cs.MenuGroup);
+			var menu = new PopMenu();
+			var shortcut = new PopMenu();
+			shortcut.IsShortcutMenu = true;
+			Assert.True(pops.AddPopMenu(menu));
+			Assert.True(pops.AddPopMenu(shortcut));
+			Assert.False(pops.AddPopMenu(menu));
+			Assert.Equal("POP2", menu.Aliases[0]);
+			Assert.Equal("POP500", shortcut.Aliases[0]);
+			Assert.Same(cs.MenuGroup, menu.Parent);
+		}
+
+		[Fact]
+		public void CollectionsAndElementsRaiseTheirChangeEvents()
+		{
+			var cs = new CustomizationSection();
+			var events = new List<string>();
+			cs.MenuGroup.QuickProperties.CollectionChanged += (o, e) => events.Add("types " + e.Action);
+			var type = new ObjectType(cs.MenuGroup, null, "LINE", false, false);
+			type.Properties.CollectionChanged += (o, e) => events.Add("properties " + e.Action);
+			type.PropertyChanged += (o, e) => events.Add(e.PropertyName);
+			var property = new ObjectProperty(type, "Color");
+			property.PropertyChanged += (o, e) => events.Add(e.PropertyName);
+			property.PropertyName = "Layer";
+			type.ClassName = "CIRCLE";
+			type.Properties.Remove(property);
+			Assert.Equal(new[] { "types Reset", "PropertyName", "ClassName", "properties Reset" }, events);
+			Assert.Empty(type.Properties);
+			new ObjectType(cs.MenuGroup, null, "ARC", false, false);
+			new ObjectType(cs.MenuGroup, "CIRCLE", "POINT", false, false);
+			Assert.Equal("POINT", ((ObjectType)cs.MenuGroup.QuickProperties[1]).Name);
+		}
+
+		[Fact]
+		public void ComparersIgnoreCase()
+		{
+			var comparer = new Util.CaseInsensitiveComparer();
+			Assert.Equal(0, comparer.Compare("abc", "ABC"));
+			Assert.True(comparer.Equals("abc", "ABC"));
+			Assert.Equal(comparer.GetHashCode("abc"), comparer.GetHashCode("ABC"));
+			var cs = new CustomizationSection();
+			var list = new ArrayList { new Toolbar("beta", cs.MenuGroup), new MacroGroup("Alpha", cs.MenuGroup) };
+			list.Sort(new AscendingNameSorter());
+			Assert.IsType<MacroGroup>(list[0]);
+			var configs = new List<WorkspaceConfig> { new WorkspaceConfig("b", null), new WorkspaceConfig("A", null) };
+			configs.Sort((x, y) => x.Compare(x, y));
+			Assert.Equal("A", configs[0].Name);
 		}
 	}
 }
