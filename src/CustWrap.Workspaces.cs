@@ -5,7 +5,6 @@ namespace Autodesk.AutoCAD.Customization
 {
 	internal partial class CustWrap
 	{
-		internal Workspace getWorkspace(string uid) { throw new NotImplementedException("issue 7: Workspaces"); }
 		internal void renameWorkspace(string oldName, string newName) { throw new NotImplementedException("issue 7: Workspaces"); }
 		internal void deleteWorkspace(string name) { throw new NotImplementedException("issue 7: Workspaces"); }
 		internal WorkspaceToolbar CreateWSToolbar(Workspace workspace, Toolbar tb, CustWrap sourceCui) { throw new NotImplementedException("issue 7: Workspaces"); }
