@@ -10,36 +10,5 @@ namespace Autodesk.AutoCAD.Customization
 			throw new NotImplementedException("issue 3: Open and save .cui files");
 		}
 
-		/// <summary>The section whose partial file this one is.</summary>
-		internal CustWrap ParentCUI
-		{
-			get { return _parentCui; }
-			set { _parentCui = value; }
-		}
-
-		internal bool AddPartialMenu(CustWrap partialCui, bool mergeWorkspaces)
-		{
-			throw new NotImplementedException("issue 6: Partial customization files");
-		}
-
-		internal bool AddPartialMenu(string name)
-		{
-			throw new NotImplementedException("issue 6: Partial customization files");
-		}
-
-		internal bool RemovePartialMenu(CustWrap partialCui)
-		{
-			throw new NotImplementedException("issue 6: Partial customization files");
-		}
-
-		internal bool RemovePartialMenu(string name, string searchPath)
-		{
-			throw new NotImplementedException("issue 6: Partial customization files");
-		}
-
-		internal bool ReplacePartialMenuName(string uidNameOld, string uidNameNew)
-		{
-			throw new NotImplementedException("issue 6: Partial customization files");
-		}
 	}
 }
