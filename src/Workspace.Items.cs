@@ -161,6 +161,14 @@ namespace Autodesk.AutoCAD.Customization
 		internal int WinState { get; set { Set(ref field, value); } }
 		/// <summary>The thousands of the host's ShowState, which UpdateESW splits off.</summary>
 		internal int ShowStateHigh { get; set { Set(ref field, value); } }
+
+		/// <summary>A dockable window of that name, put among the workspace's dockable windows.</summary>
+		internal WorkspaceDockableWindow(Workspace parent, string name)
+			: base(parent)
+		{
+			Name = name;
+			AddToParent(-1);
+		}
 	}
 
 	/// <summary>The ribbon of a workspace: its tabs.</summary>
