@@ -242,6 +242,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal override IEnumerable Children()
 		{
 			yield return Workspaces;
+			yield return Workspaces.WorkspaceConfigurations;
 			yield return CommonConfiguration;
 		}
 	}
