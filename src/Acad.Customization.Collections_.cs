@@ -48,6 +48,9 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		/// <summary/>
 		public FileIncompatibleException () {}
+
+		/// <summary>An exception that says which version the file has.</summary>
+		public FileIncompatibleException (string message) : base(message) {}
 	}
     
 	/// <summary>

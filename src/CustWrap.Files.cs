@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace Autodesk.AutoCAD.Customization
 {
@@ -7,7 +8,8 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes the section to the new file, which becomes CUIFileName.</summary>
 		internal bool SaveAs(string newFileName)
 		{
-			throw new NotImplementedException("issue 3: Open and save .cui files");
+			_cs.CUIFileNameInternal = Path.GetFullPath(newFileName);
+			return _cs.Save(true);
 		}
 
 		/// <summary>The section whose partial file this one is.</summary>

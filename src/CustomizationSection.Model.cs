@@ -1,5 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace Autodesk.AutoCAD.Customization
 {
@@ -86,16 +89,59 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>
-		/// Writes the section to CUIFileName; false for a read-only section.
+		/// Writes the section to CUIFileName; false for a plain save (saveAs false) of a read-only
+		/// section, which leaves the file as it was.
 		/// </summary>
-		internal bool Save(bool force)
+		internal bool Save(bool saveAs)
 		{
-			throw new NotImplementedException("issue 3: Open and save .cui files");
+			if (ReadOnly && !saveAs)
+				return false;
+			mImpl.Write(_fileName);
+			return true;
 		}
 
+		/// <summary>The file that the section is saved to; SaveAs sets it.</summary>
+		internal string CUIFileNameInternal
+		{
+			set { _fileName = value; }
+		}
+
+		/// <summary>
+		/// Opens the file: as named, else (useSearchPaths) in searchPath or searchPaths; reads it with
+		/// the items to skip left out (and the menu group, asTemplate), then post-processes and
+		/// registers every element.
+		/// </summary>
 		private void ConstructorGuts(string fileName, string searchPath, string[] searchPaths, string[] itemsToSkip, bool asTemplate, bool readOnly, bool useSearchPaths)
 		{
-			throw new NotImplementedException("issue 3: Open and save .cui files");
+			SetVersion();
+			mImpl = new CustWrap(this);
+			_header = new HeaderSection(this);
+			_menuGroup = new MenuGroup(this);
+			_fileVersion = new FileVersion(CUIFileMajorVersion, CUIFileMinorVersion, CUIFileIncrementalVersion, IsBldEnv() ? 0 : 1);
+			string found = fileName;
+			if (!File.Exists(found) && useSearchPaths)
+				found = new[] { searchPath }.Concat(searchPaths ?? new string[0]).Where(folder => folder != null)
+					.Select(folder => Path.Combine(folder, Path.GetFileName(fileName))).FirstOrDefault(File.Exists);
+			if (found == null || !File.Exists(found))
+				throw new FileNotFoundException("The customization file " + fileName + " was not found.", fileName);
+			string fullFileName = Path.GetFullPath(found);
+			Autodesk.AutoCAD.Diagnostics.PERF_PROVIDER_AUTOCAD.EventWriteStartCustomizationSectionConstructorGuts(fullFileName, string.Empty);
+			CUIParser.itemsToSkip = new HashSet<string>(itemsToSkip ?? new string[0]);
+			if (asTemplate)
+				CUIParser.itemsToSkip.UnionWith(new[] { "MenuGroup", "RibbonRoot" });
+			try
+			{
+				mImpl.Read(fullFileName);
+			}
+			finally
+			{
+				CUIParser.itemsToSkip.Clear();
+			}
+			_header.PostProcessTree(this);
+			_menuGroup.PostProcessTree(this);
+			_fileName = _originalFilename = fullFileName;
+			ReadOnly_Internal = readOnly;
+			Autodesk.AutoCAD.Diagnostics.PERF_PROVIDER_AUTOCAD.EventWriteEndCustomizationSectionConstructorGuts(fullFileName, string.Empty);
 		}
 	}
 }
