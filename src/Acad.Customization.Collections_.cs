@@ -93,6 +93,39 @@ namespace Autodesk.AutoCAD.Customization
         /// </summary>
         internal RibbonInternalCuiParser() : base() { }
 
+        /// <summary>The menu group whose ribbon root is read.</summary>
+        private MenuGroup _menuGroup;
+
+        /// <summary>
+        /// Creates the parser of the ribbon root of the menu group.
+        /// </summary>
+        internal RibbonInternalCuiParser(MenuGroup menuGroup) : this() { _menuGroup = menuGroup; }
+
+        /// <summary>
+        /// Reads the ribbon root into the menu group's, with IsParsing set.
+        /// </summary>
+        protected override object Deserialize(XmlSerializationReader reader)
+        {
+            try
+            {
+                CustomizationSection.IsParsing = true;
+                ((CuiSerializationReader)reader).Read_PartElement(_menuGroup);
+            }
+            finally
+            {
+                CustomizationSection.IsParsing = false;
+            }
+            return _menuGroup.RibbonRoot;
+        }
+
+        /// <summary>
+        /// Writes the ribbon root as the document element.
+        /// </summary>
+        protected override void Serialize(object o, XmlSerializationWriter writer)
+        {
+            ((CuiSerializationWriter)writer).Write_RibbonRootElement((RibbonRoot)o);
+        }
+
         /// <summary>
         /// Create new reader class
         /// </summary>

@@ -10,15 +10,19 @@ namespace Autodesk.AutoCAD.Customization
 		internal static readonly XmlSerializerNamespaces PlainNamespaces = new XmlSerializerNamespaces(new[] { new System.Xml.XmlQualifiedName(string.Empty, string.Empty) });
 
 		/// <summary>
-		/// Reads the file into the section. A file of an unsupported version fails with
+		/// Reads the file, a package or XML, into the section. A file of an unsupported version fails with
 		/// FileIncompatibleException, one that is no customization file with InvalidDataException.
 		/// </summary>
 		internal void Read(string fileName)
 		{
 			try
 			{
-				using (Stream stream = File.OpenRead(fileName))
-					new CUIParser(_cs).Deserialize(stream);
+				if (IsPackage(fileName))
+					using (MenuPackage package = MenuPackage.Open(fileName, false))
+						package.Read(_cs);
+				else
+					using (Stream stream = File.OpenRead(fileName))
+						new CUIParser(_cs).Deserialize(stream);
 			}
 			catch (InvalidOperationException e)
 			{
@@ -28,11 +32,21 @@ namespace Autodesk.AutoCAD.Customization
 			}
 		}
 
-		/// <summary>Writes the section to the file.</summary>
+		/// <summary>Writes the section to the file, as a package when it is one.</summary>
 		internal void Write(string fileName)
 		{
-			using (Stream stream = File.Create(fileName))
-				new CUIParser(_cs).Serialize(stream, _cs, PlainNamespaces);
+			if (IsPackage(fileName))
+				using (MenuPackage package = MenuPackage.Open(fileName, true))
+					package.Write(_cs);
+			else
+				using (Stream stream = File.Create(fileName))
+					new CUIParser(_cs).Serialize(stream, _cs, PlainNamespaces);
+		}
+
+		/// <summary>True for the name of a package (EXTENSION_OPC); other names are XML files (EXTENSION_XML).</summary>
+		private static bool IsPackage(string fileName)
+		{
+			return string.Equals(Path.GetExtension(fileName), EXTENSION_OPC, StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }

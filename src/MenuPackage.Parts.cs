@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Packaging;
 using System.Xml.Serialization;
 
 namespace Autodesk.AutoCAD.Customization
@@ -53,10 +55,57 @@ namespace Autodesk.AutoCAD.Customization
 
 	public sealed partial class MenuPackage
 	{
+		/// <summary>The package file: an OPC package of a menu group part and a ribbon part.</summary>
+		private Package _package;
+
+		/// <summary>Opens the package file to read it or, to write it, creates it anew.</summary>
+		internal static MenuPackage Open(string fileName, bool write)
+		{
+			try
+			{
+				return new MenuPackage { _package = write ? Package.Open(fileName, FileMode.Create) : Package.Open(fileName, FileMode.Open, FileAccess.Read) };
+			}
+			catch (Exception e) when (e is InvalidDataException || e is FileFormatException)
+			{
+				throw new FileFormatException(fileName + " is not a customization package: " + e.Message, e);
+			}
+		}
+
+		/// <summary>The URI of the part of that name.</summary>
+		private static Uri PartUri(string name)
+		{
+			return PackUriHelper.CreatePartUri(new Uri(name, UriKind.Relative));
+		}
+
+		/// <summary>The parser of the menu group part: the section, less what stands in other parts.</summary>
+		private static CUIParser Parser(CustomizationSection cs)
+		{
+			return new CUIParser(cs) { MenuPackageSerialization = true, RootElementName = "CustSection" };
+		}
+
+		/// <summary>Reads the section from the menu group part and its ribbon root from the ribbon part.</summary>
+		internal void Read(CustomizationSection cs)
+		{
+			using (Stream stream = _package.GetPart(PartUri(MenuGroup)).GetStream(FileMode.Open, FileAccess.Read))
+				Parser(cs).Deserialize(stream);
+			using (Stream stream = _package.GetPart(PartUri(RibbonRoot)).GetStream(FileMode.Open, FileAccess.Read))
+				new RibbonInternalCuiParser(cs.MenuGroup).Deserialize(stream);
+		}
+
+		/// <summary>Writes the section to the menu group part and its ribbon root to the ribbon part.</summary>
+		internal void Write(CustomizationSection cs)
+		{
+			using (Stream stream = _package.CreatePart(PartUri(MenuGroup), "text/xml", CompressionOption.Normal).GetStream())
+				Parser(cs).Serialize(stream, cs, CustWrap.PlainNamespaces);
+			using (Stream stream = _package.CreatePart(PartUri(RibbonRoot), "text/xml", CompressionOption.Normal).GetStream())
+				new RibbonInternalCuiParser(cs.MenuGroup).Serialize(stream, cs.MenuGroup.RibbonRoot, CustWrap.PlainNamespaces);
+		}
+
 		/// <summary>Closes the package.</summary>
 		public void Dispose()
 		{
-			throw new NotImplementedException("issue 4: .cuix packages");
+			if (_package != null)
+				_package.Close();
 		}
 	}
 
