@@ -11,6 +11,5 @@ namespace Autodesk.AutoCAD.Customization
 			_cs.CUIFileNameInternal = Path.GetFullPath(newFileName);
 			return _cs.Save(true);
 		}
-
 	}
 }

@@ -6,9 +6,6 @@ using System.Linq;
 using System.Reflection;
 using Xunit;
 
-// Opening a file sets the library's static parsing state, so tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Autodesk.AutoCAD.Customization.Tests
 {
 	public class FileTests
