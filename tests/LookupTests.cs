@@ -76,6 +76,11 @@ namespace Autodesk.AutoCAD.Customization.Tests
 			cs.BlankScreenMenuItem(screen);
 			cs.BlankTabletMenuItem(tablet);
 			Assert.Equal(4, new[] { mm, blank, cs.getMenuMacro(screen.RefID), cs.getMenuMacro(tablet.RefID) }.Distinct().Count(m => m != null));
+
+			cs.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "created.cui"));
+			var back = new CustomizationSection(cs.CUIFileName);
+			Assert.Equal(shortcut.Aliases[0], back.getPopMenu(shortcut.ElementID).Aliases[0]);
+			Assert.Equal(blank.ElementID, ((ButtonItem)back.LookupElement(b0.ElementID)).RefID);
 		}
 
 		[Fact]

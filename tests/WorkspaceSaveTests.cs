@@ -43,6 +43,13 @@ namespace Autodesk.AutoCAD.Customization.Tests
 			Assert.Equal("Drafting", config.Name);
 			Assert.Equal("<B/><A/>", config.Data);
 
+			cs.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "layout.cui"));
+			var back = new CustomizationSection(cs.CUIFileName);
+			var backWs = (Workspace)Assert.Single(back.Workspaces);
+			Assert.Equal(10, ((WorkspaceToolbar)backWs.WorkspaceToolbars[0]).XVal);
+			Assert.Equal(5, ((WorkspaceDockableWindow)backWs.DockableWindows[0]).ShowState);
+			Assert.Equal("<B/><A/>", back.Workspaces.WorkspaceConfigurations.Sections[0].Data);
+
 			// Saved again: the workspace, its entries and its configuration are updated, not duplicated.
 			Assert.Same(ws, SaveLayout(cs, 50));
 			Assert.Single(cs.Workspaces);
