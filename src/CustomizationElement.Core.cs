@@ -142,7 +142,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal int XmlInterfaceVersion;
 		private string _uid;
 
-		public CustomizationElement(ElementBase parent, int xmlInterfaceVersion)
+		internal CustomizationElement(ElementBase parent, int xmlInterfaceVersion)
 			: base(parent)
 		{
 			XmlInterfaceVersion = xmlInterfaceVersion;
@@ -384,7 +384,7 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		internal MenuMacroCollection MenuMacros = new MenuMacroCollection();
 
-		public MacroGroup(string name, bool defaultGroup, MenuGroup parent)
+		internal MacroGroup(string name, bool defaultGroup, MenuGroup parent)
 			: base(parent)
 		{
 			_name = name;
@@ -424,7 +424,7 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		internal Macro macro;
 
-		public MenuMacro(MacroGroup parent, string nameID, string actionID, string browserTag, string helpString, MacroType macroType, string smallImage, string largeImage, string toolTip)
+		internal MenuMacro(MacroGroup parent, string nameID, string actionID, string browserTag, string helpString, MacroType macroType, string smallImage, string largeImage, string toolTip)
 			: base(parent)
 		{
 			macro = new Macro();
@@ -486,7 +486,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal ToolTip ToolTip { get; set { Set(ref field, value); } }
 
 		/// <summary>A copy of the original in the new parent; keepRevision keeps the original's revision.</summary>
-		public Macro(Macro original, MenuMacro parent, bool keepRevision)
+		internal Macro(Macro original, MenuMacro parent, bool keepRevision)
 			: base(parent)
 		{
 			if (original == null)
@@ -519,7 +519,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal string ExtendedContent { get; set { Set(ref field, value); } }
 
 		/// <summary>A tooltip of the macro, copied from the original when one is given.</summary>
-		public ToolTip(Macro parent, ToolTip original)
+		internal ToolTip(Macro parent, ToolTip original)
 			: base(parent)
 		{
 			if (original != null)

@@ -22,7 +22,7 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>A copy of the original in the parent at that index, with a new UID.</summary>
-		public PopMenu(PopMenu original, MenuGroup parent, int index)
+		internal PopMenu(PopMenu original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(original.Name, original.Description, new AliasCollection(this, original.Aliases.ToStringCollection()), original.SubName, parent, index);
@@ -67,7 +67,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// An item that runs the macro; the values of original, when given, are copied first.
 		/// </summary>
-		public PopMenuItem(MenuMacro macro, string name, PopMenuItemBase original, PopMenu parent, int index)
+		internal PopMenuItem(MenuMacro macro, string name, PopMenuItemBase original, PopMenu parent, int index)
 			: base(parent)
 		{
 			CopyFrom(original);
@@ -107,7 +107,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 		}
 
-		public ImageMenu(ImageMenu original, MenuGroup parent, int index)
+		internal ImageMenu(ImageMenu original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(original.Name, original.ImagePath, new AliasCollection(this, original.Aliases.ToStringCollection()), index);
@@ -145,7 +145,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal string SlideLibrary { get; set { Set(ref field, value); } }
 		internal string SlideName { get; set { Set(ref field, value); } }
 
-		public ImageMenuItem(ImageMenu parent, MenuMacro macroRef, string slideLibrary, string nameID, string actionID, int index)
+		internal ImageMenuItem(ImageMenu parent, MenuMacro macroRef, string slideLibrary, string nameID, string actionID, int index)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			SlideLibrary = slideLibrary;
@@ -154,7 +154,7 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(index);
 		}
 
-		public ImageMenuItem(ImageMenu parent, ImageMenuItem original, int index)
+		internal ImageMenuItem(ImageMenu parent, ImageMenuItem original, int index)
 			: base(parent, original.RefID, 10)
 		{
 			CopyFrom(original);
@@ -182,7 +182,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 		}
 
-		public ScreenMenu(ScreenMenu original, MenuGroup parent, int index)
+		internal ScreenMenu(ScreenMenu original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(original.Name, original.ScreenName, new AliasCollection(this, original.Aliases.ToStringCollection()), original.Submenus, original.IsMenu, index);
@@ -219,14 +219,14 @@ namespace Autodesk.AutoCAD.Customization
 
 	public partial class ScreenMenuItem
 	{
-		public ScreenMenuItem(ScreenMenu parent, MenuMacro macroRef, string name, int index)
+		internal ScreenMenuItem(ScreenMenu parent, MenuMacro macroRef, string name, int index)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			Name = name;
 			AddToParent(index);
 		}
 
-		public ScreenMenuItem(ScreenMenu parent, ScreenMenuItem original, int index)
+		internal ScreenMenuItem(ScreenMenu parent, ScreenMenuItem original, int index)
 			: base(parent, original.RefID, 10)
 		{
 			CopyFrom(original);
@@ -251,7 +251,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 		}
 
-		public TabletMenu(TabletMenu original, MenuGroup parent, int index)
+		internal TabletMenu(TabletMenu original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(parent, new AliasCollection(this, original.Aliases.ToStringCollection()), original.Rows, original.Columns, index);
@@ -286,13 +286,13 @@ namespace Autodesk.AutoCAD.Customization
 
 	public partial class TabletMenuItem
 	{
-		public TabletMenuItem(TabletMenu parent, MenuMacro macroRef, int index)
+		internal TabletMenuItem(TabletMenu parent, MenuMacro macroRef, int index)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			AddToParent(index);
 		}
 
-		public TabletMenuItem(TabletMenu parent, TabletMenuItem original, int index)
+		internal TabletMenuItem(TabletMenu parent, TabletMenuItem original, int index)
 			: base(parent, original.RefID, 10)
 		{
 			CopyFrom(original);
@@ -338,13 +338,13 @@ namespace Autodesk.AutoCAD.Customization
 
 	public partial class ButtonItem
 	{
-		public ButtonItem(ButtonGroup parent, MenuMacro macroRef, int index)
+		internal ButtonItem(ButtonGroup parent, MenuMacro macroRef, int index)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			AddToParent(index);
 		}
 
-		public ButtonItem(ButtonGroup parent, ButtonItem original, int index)
+		internal ButtonItem(ButtonGroup parent, ButtonItem original, int index)
 			: base(parent, original.RefID, 10)
 		{
 			CopyFrom(original);
@@ -364,7 +364,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal bool VirtCode { get; set { Set(ref field, value); } }
 		internal string ItemOverride { get; set { Set(ref field, value); } }
 
-		public MenuAccelerator(MenuMacro macroRef, string menuName, string menuSubName, bool virtCode, MenuGroup parent, int index)
+		internal MenuAccelerator(MenuMacro macroRef, string menuName, string menuSubName, bool virtCode, MenuGroup parent, int index)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			MenuName = menuName;
@@ -373,13 +373,13 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(index);
 		}
 
-		public MenuAccelerator(MenuMacro macroRef, string itemOverride, MenuGroup parent, int index)
+		internal MenuAccelerator(MenuMacro macroRef, string itemOverride, MenuGroup parent, int index)
 			: this(macroRef, (string)null, (string)null, false, parent, index)
 		{
 			ItemOverride = itemOverride;
 		}
 
-		public MenuAccelerator(MenuAccelerator original, MenuGroup parent, int index)
+		internal MenuAccelerator(MenuAccelerator original, MenuGroup parent, int index)
 			: this((MenuMacro)null, original.MenuName, original.MenuSubName, original.VirtCode, parent, index)
 		{
 			CopyFrom(original);
@@ -403,7 +403,7 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>An override of the two macros, or a copy of original when one is given.</summary>
-		public TemporaryOverride(MenuGroup parent, TemporaryOverride original, MenuMacro macroRef, MenuMacro macroRef2, int index)
+		internal TemporaryOverride(MenuGroup parent, TemporaryOverride original, MenuMacro macroRef, MenuMacro macroRef2, int index)
 			: base(parent)
 		{
 			CopyFrom(original);
@@ -431,7 +431,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// An action for objects of that class; elementId, when given, is its UID.
 		/// </summary>
-		public DoubleClickAction(MenuGroup parent, string elementId, string objectClass, string propertyValue, MenuMacro macro, int index)
+		internal DoubleClickAction(MenuGroup parent, string elementId, string objectClass, string propertyValue, MenuMacro macro, int index)
 			: base(parent)
 		{
 			if (elementId != null)
@@ -444,7 +444,7 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(index);
 		}
 
-		public DoubleClickAction(MenuGroup parent, DoubleClickAction original, int index)
+		internal DoubleClickAction(MenuGroup parent, DoubleClickAction original, int index)
 			: this(parent, (string)null, original.DxfName, original.PropertyValue, (MenuMacro)null, index)
 		{
 			CopyFrom(original);
@@ -485,7 +485,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// An object type of that class, after the object type of class insAfter when given, else at index.
 		/// </summary>
-		public ObjectType(MenuGroup parent, string insAfter, string className, int index, bool properties, bool maintainAspectRatio)
+		internal ObjectType(MenuGroup parent, string insAfter, string className, int index, bool properties, bool maintainAspectRatio)
 			: base(parent)
 		{
 			Name = className;

@@ -31,7 +31,7 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>A copy of the original with its items in the parent at that index, with a new UID.</summary>
-		public Toolbar(Toolbar original, MenuGroup parent, int index)
+		internal Toolbar(Toolbar original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(original.Name, original.HelpString, original.LoadPopup, new AliasCollection(this, original.Aliases.ToStringCollection()),
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		internal bool DrawSeparator { get; set { Set(ref field, value); } }
 
-		public ToolPanel(MenuGroup parent, bool drawSeparator)
+		internal ToolPanel(MenuGroup parent, bool drawSeparator)
 			: base(true, parent)
 		{
 			ConstructorGuts(null, null, null, parent, -1);
@@ -88,7 +88,7 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>A tool panel with the values and items of the toolbar, at that index.</summary>
-		public ToolPanel(Toolbar original, MenuGroup parent, int index)
+		internal ToolPanel(Toolbar original, MenuGroup parent, int index)
 			: base(true, parent)
 		{
 			ConstructorGuts(original.Name, original.HelpString, original.LoadPopup, parent, index);
@@ -192,7 +192,7 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(index);
 		}
 
-		public ToolbarControl(ToolbarControl original, Toolbar parent, int index)
+		internal ToolbarControl(ToolbarControl original, Toolbar parent, int index)
 			: this(parent, original.ControlType, index)
 		{
 			CopyFrom(original);
@@ -244,13 +244,13 @@ namespace Autodesk.AutoCAD.Customization
 		{
 		}
 
-		public Panel(PanelSet parent, ToolPanelRef toolPanelRef, ToolPanelRef slideoutRef)
+		internal Panel(PanelSet parent, ToolPanelRef toolPanelRef, ToolPanelRef slideoutRef)
 			: this((string)null, parent, toolPanelRef, slideoutRef)
 		{
 		}
 
 		/// <summary>A panel of the panel set showing the tool panel, with its slide-out tool panel.</summary>
-		public Panel(string name, PanelSet parent, ToolPanelRef toolPanelRef, ToolPanelRef slideoutRef)
+		internal Panel(string name, PanelSet parent, ToolPanelRef toolPanelRef, ToolPanelRef slideoutRef)
 			: base(parent)
 		{
 			Name = name;
@@ -284,7 +284,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal string ToolPanelID;
 
 		/// <summary>A reference to the tool panel.</summary>
-		public ToolPanelRef(ToolPanel toolPanel)
+		internal ToolPanelRef(ToolPanel toolPanel)
 			: base((ElementBase)null)
 		{
 			ToolPanelID = toolPanel == null ? null : toolPanel.ElementID;
@@ -301,7 +301,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 		}
 
-		public QuickAccessToolbar(QuickAccessToolbar original, MenuGroup parent, int index)
+		internal QuickAccessToolbar(QuickAccessToolbar original, MenuGroup parent, int index)
 			: base(parent)
 		{
 			ConstructorGuts(original.Name, index, original);

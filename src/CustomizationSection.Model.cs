@@ -46,12 +46,6 @@ namespace Autodesk.AutoCAD.Customization
 			_hostServices = null;
 		}
 
-		/// <summary>True once SetVersion has run.</summary>
-		internal static bool IsVersionSet
-		{
-			get { return _versionSet; }
-		}
-
 		/// <summary>
 		/// True when the library runs without a host (a build environment): no host services
 		/// were handed in.
