@@ -2,8 +2,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class ExampleTests
 	{

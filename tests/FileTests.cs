@@ -5,8 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class FileTests
 	{

@@ -1,8 +1,9 @@
 using System;
 using System.Linq;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class LookupTests
 	{

@@ -2,8 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class ObjectModelTests
 	{
@@ -57,7 +58,7 @@ namespace Autodesk.AutoCAD.Customization.Tests
 			var cs = NewSection(out macro);
 			var ws = new Workspace(cs, "Drafting");
 			var tb = new Toolbar("Draw", cs.MenuGroup);
-			var wsTb = new WorkspaceToolbar(ws, tb.ElementID, "ACAD");
+			var wsTb = new WorkspaceToolbar(ws, tb.ElementID, "MAIN");
 			Assert.True(cs.HeaderSectionIsModified);
 			Assert.True(cs.MenuGroup.IsModified);
 			CustomizationSection.IsParsing = true;
@@ -135,7 +136,7 @@ namespace Autodesk.AutoCAD.Customization.Tests
 			Assert.Same(replacement, cs.LookupElement(last.ElementID));
 
 			var ws = new Workspace(cs, "Drafting");
-			new WorkspaceToolbar(ws, tb.ElementID, "ACAD");
+			new WorkspaceToolbar(ws, tb.ElementID, "MAIN");
 			mg.Toolbars.Remove(tb);
 			Assert.Null(cs.LookupElement(tb.ElementID));
 			Assert.Null(cs.LookupElement(first.ElementID));

@@ -2,8 +2,9 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class PackageTests
 	{

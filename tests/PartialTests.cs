@@ -1,7 +1,8 @@
 using System.IO;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class PartialTests
 	{

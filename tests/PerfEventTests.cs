@@ -3,8 +3,9 @@ using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.Diagnostics;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class PerfEventTests
 	{

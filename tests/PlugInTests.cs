@@ -4,8 +4,9 @@ using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.Runtime;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class PlugInTests
 	{

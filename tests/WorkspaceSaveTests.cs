@@ -1,7 +1,8 @@
 using System.Collections.Specialized;
 using Xunit;
+using Autodesk.AutoCAD.Customization;
 
-namespace Autodesk.AutoCAD.Customization.Tests
+namespace Customization.Tests
 {
 	public class WorkspaceSaveTests
 	{
