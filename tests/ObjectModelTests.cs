@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using Xunit;
 using Autodesk.AutoCAD.Customization;
 
@@ -40,6 +41,9 @@ namespace Customization.Tests
 				panel, qat, new MenuAccelerator(macro, mg), new TemporaryOverride(mg, macro), new DoubleClickAction(mg, "ID_Dbl", "LINE", "p", macro),
 				objectType, new ObjectProperty(objectType, "Color"), ribbonPanel, tab, new RibbonPanelSourceReference(tab),
 				new RibbonRow(ribbonPanel), new PanelSet("Set", mg) };
+			var panel2 = new Panel("P", (PanelSet)elements[^1]);
+			Assert.Same(panel2, cs.LookupElement(panel2.ElementID));
+			Assert.Same(panel2, ((PanelSet)elements[^1]).Panels[0]);
 			foreach (CustomizationElement e in elements)
 			{
 				Assert.Same(e, cs.LookupElement(e.ElementID));
@@ -129,6 +133,12 @@ namespace Customization.Tests
 			Assert.Equal(3, tbCopy.ToolbarItems.Count);
 			Assert.Empty(tbCopy.Aliases);
 			Assert.Same(tb, mg.Toolbars.FindToolbarWithAlias("DRAW"));
+
+			var tablet = new TabletMenu(mg);
+			TabletMenuItem t1 = new TabletMenuItem(tablet, macro), t2 = new TabletMenuItem(tablet, macro);
+			tablet.MenuItems.Clear();
+			tablet.MenuItems.InsertRange(0, new ArrayList { t2, "not an item", t1 });
+			Assert.Equal(new object[] { t2, t1 }, tablet.MenuItems.Cast<object>());
 
 			var replacement = new ToolbarButton();
 			tb.ToolbarItems.Replace(last, replacement);
