@@ -38,7 +38,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 			if (_savingWorkspace != null && SameName(_savingWorkspace.Name, name))
 				return _savingWorkspace;
-			return FindItem<Workspace>(_cs.Workspaces, w => SameName(w.Name, name));
+			return WorkspaceNamed(name);
 		}
 
 		/// <summary>Starts a save: a new temp configuration section, no workspace yet.</summary>
@@ -55,7 +55,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// </summary>
 		internal Workspace UpdateWorkspace(string Name, string shortName, string wsMenu, string rtMRU, string ltMRU, string tpMRU, string bmMRU, string customData, string Palettes, string Note)
 		{
-			Workspace ws = FindItem<Workspace>(_cs.Workspaces, w => SameName(w.Name, Name)) ?? new Workspace();
+			Workspace ws = WorkspaceNamed(Name) ?? new Workspace();
 			ws.Name = Name;
 			ws.ShortName = shortName;
 			ws.Menu = wsMenu;
