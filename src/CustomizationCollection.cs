@@ -84,13 +84,7 @@ namespace Autodesk.AutoCAD.Customization {
         /// Puts obj where val stands; an element hands its UID on to its replacement.
         /// </summary>
         public void Replace(object val, object obj) {
-            int index = IndexOf(val);
-            if (index < 0)
-                return;
-            if (val is CustomizationElement && obj is CustomizationElement)
-                ((CustomizationElement)val).Replace((CustomizationElement)obj);
-            else
-                List[index] = obj;
+            ElementBase.ReplaceItem(this, val, obj);
         }
 
         /// <summary>

@@ -132,6 +132,20 @@ namespace Autodesk.AutoCAD.Customization {
 		}
 
 		/// <summary>
+		/// Puts obj where val stands in the list; an element hands its UID on to its replacement.
+		/// Nothing when val is not in the list.
+		/// </summary>
+		internal static void ReplaceItem(System.Collections.IList list, object val, object obj) {
+			int index = list.IndexOf(val);
+			if (index < 0)
+				return;
+			if (val is CustomizationElement && obj is CustomizationElement)
+				((CustomizationElement)val).Replace((CustomizationElement)obj);
+			else
+				list[index] = obj;
+		}
+
+		/// <summary>
 		/// This element and every element below it.
 		/// </summary>
 		internal System.Collections.Generic.IEnumerable<ElementBase> Descendants() {
