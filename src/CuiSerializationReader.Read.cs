@@ -106,6 +106,8 @@ namespace Autodesk.AutoCAD.Customization
 			id10_ImageMenuItem = t.Add("ImageMenuItem");
 			id138_SlideLibrary = t.Add("SlideLibrary");
 			id139_SlideName = t.Add("SlideName");
+			id_Size = t.Add("Size");
+			id73_Display = t.Add("Display");
 			id15_ScreenMenuRoot = t.Add("ScreenMenuRoot");
 			id14_ScreenMenu = t.Add("ScreenMenu");
 			id13_ScreenMenuItem = t.Add("ScreenMenuItem");
@@ -463,11 +465,11 @@ namespace Autodesk.AutoCAD.Customization
 			if (Is(id11_ImageMenu))
 				return new ImageMenu { ImagePath = S(id_ImagePath) };
 			if (Is(id10_ImageMenuItem))
-				return new ImageMenuItem { SlideLibrary = S(id138_SlideLibrary), SlideName = S(id139_SlideName) };
+				return new ImageMenuItem { SlideLibrary = S(id138_SlideLibrary), SlideName = S(id139_SlideName), Size = I(id_Size) };
 			if (Is(id14_ScreenMenu))
 				return new ScreenMenu { ScreenName = S(id_ScreenName), Submenus = I(id_Submenus), IsMenu = B(id_IsMenu) };
 			if (Is(id13_ScreenMenuItem))
-				return new ScreenMenuItem();
+				return new ScreenMenuItem { Style = I(id73_Display) };
 			if (Is(id8_TabletMenu))
 				return new TabletMenu { Rows = I(id141_Rows), Columns = I(id142_Columns) };
 			if (Is(id7_TabletMenuItem))

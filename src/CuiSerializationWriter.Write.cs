@@ -349,6 +349,7 @@ namespace Autodesk.AutoCAD.Customization
 				Begin("ImageMenuItem", item);
 				A("SlideLibrary", item.SlideLibrary);
 				A("SlideName", item.SlideName);
+				A("Size", item.Size);
 				WriteEndElement();
 			}
 			WriteEndElement();
@@ -363,7 +364,11 @@ namespace Autodesk.AutoCAD.Customization
 			A("IsMenu", o.IsMenu);
 			Write_Aliases(o.Aliases);
 			foreach (ScreenMenuItem item in o.MenuItems)
-				Write_Element("ScreenMenuItem", item);
+			{
+				Begin("ScreenMenuItem", item);
+				A("Display", item.Style);
+				WriteEndElement();
+			}
 			WriteEndElement();
 		}
 

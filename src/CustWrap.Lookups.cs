@@ -98,7 +98,7 @@ namespace Autodesk.AutoCAD.Customization
 				return refs;
 			foreach (ElementBase e in _cs.Descendants())
 			{
-				CustomizationElement r = e is DoubleClickAction ? ((DoubleClickAction)e).Command : e as CustomizationElement;
+				CustomizationElement r = e as CustomizationElement;
 				if (r != null && (r.RefID == uid || (r is TemporaryOverride && ((TemporaryOverride)r).Macro2ID == uid)))
 					refs.Add(r);
 			}

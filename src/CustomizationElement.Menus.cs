@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 
@@ -91,6 +92,7 @@ namespace Autodesk.AutoCAD.Customization
 			var copy = new PopMenuRef();
 			copy.CopyFrom(this);
 			copy.Parent = (PopMenu)parent;
+			copy.Register();
 			copy.AddToParent(index);
 			return copy;
 		}
@@ -144,14 +146,17 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		internal string SlideLibrary { get; set { Set(ref field, value); } }
 		internal string SlideName { get; set { Set(ref field, value); } }
+		internal int Size { get; set { Set(ref field, value); } }
 
-		internal ImageMenuItem(ImageMenu parent, MenuMacro macroRef, string slideLibrary, string nameID, string actionID, int index)
+		/// <summary>An item of that size (-1 when not given), appended to the menu.</summary>
+		internal ImageMenuItem(ImageMenu parent, MenuMacro macroRef, string slideLibrary, string nameID, string actionID, int size)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			SlideLibrary = slideLibrary;
 			Name = nameID;
 			SlideName = actionID;
-			AddToParent(index);
+			Size = size;
+			AddToParent(-1);
 		}
 
 		internal ImageMenuItem(ImageMenu parent, ImageMenuItem original, int index)
@@ -160,6 +165,7 @@ namespace Autodesk.AutoCAD.Customization
 			CopyFrom(original);
 			SlideLibrary = original.SlideLibrary;
 			SlideName = original.SlideName;
+			Size = original.Size;
 			AddToParent(index);
 		}
 
@@ -219,17 +225,22 @@ namespace Autodesk.AutoCAD.Customization
 
 	public partial class ScreenMenuItem
 	{
-		internal ScreenMenuItem(ScreenMenu parent, MenuMacro macroRef, string name, int index)
+		internal int Style { get; set { Set(ref field, value); } }
+
+		/// <summary>An item of that style (-1 when not given), appended to the menu.</summary>
+		internal ScreenMenuItem(ScreenMenu parent, MenuMacro macroRef, string name, int style)
 			: base(parent, macroRef == null ? null : macroRef.ElementID, 10)
 		{
 			Name = name;
-			AddToParent(index);
+			Style = style;
+			AddToParent(-1);
 		}
 
 		internal ScreenMenuItem(ScreenMenu parent, ScreenMenuItem original, int index)
 			: base(parent, original.RefID, 10)
 		{
 			CopyFrom(original);
+			Style = original.Style;
 			AddToParent(index);
 		}
 
@@ -323,6 +334,22 @@ namespace Autodesk.AutoCAD.Customization
 			Name = name;
 			IsDigitizer = isDigitizer;
 			AddToParent(-1);
+		}
+
+		/// <summary>A copy of the button group with its buttons at that index, with new UIDs.</summary>
+		internal ButtonGroup(ButtonGroup original, MenuGroup parent, int index)
+			: base(parent)
+		{
+			CopyFrom(original);
+			IsDigitizer = original.IsDigitizer;
+			AddToParent(index);
+			foreach (ButtonItem item in original.ButtonItems)
+				item.CopyTo(this, -1);
+		}
+
+		internal override CustomizationElement CopyTo(ElementBase parent, int index)
+		{
+			return new ButtonGroup(this, (MenuGroup)parent, index);
 		}
 
 		internal override IEnumerable Children()
@@ -458,6 +485,14 @@ namespace Autodesk.AutoCAD.Customization
 			base.PostProcess(parent);
 			if (Command != null)
 				Command.PostProcessTree(parent);
+		}
+
+		/// <summary>The action, then its command, which is post-processed with the menu group and so is not among its children.</summary>
+		internal override IEnumerable<ElementBase> Descendants()
+		{
+			yield return this;
+			if (Command != null)
+				yield return Command;
 		}
 
 		internal override CustomizationElement CopyTo(ElementBase parent, int index)

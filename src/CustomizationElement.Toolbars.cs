@@ -34,18 +34,33 @@ namespace Autodesk.AutoCAD.Customization
 		internal Toolbar(Toolbar original, MenuGroup parent, int index)
 			: base(parent)
 		{
-			ConstructorGuts(original.Name, original.HelpString, original.LoadPopup, new AliasCollection(this, original.Aliases.ToStringCollection()),
-				original.ToolbarVisible, original.Orientation, original.Width, original.Height, original.ShowFlyout, parent, index);
-			CopyItems(original);
+			CopyAll(original, index);
 		}
 
-		internal void CopyItems(Toolbar original)
+		/// <summary>Takes the original's values, aliases, interface version and items, at that index.</summary>
+		internal void CopyAll(Toolbar original, int index)
 		{
+			SetValues(original.Name, original.HelpString, original.LoadPopup, new AliasCollection(this, original.Aliases.ToStringCollection()),
+				original.ToolbarVisible, original.Orientation, original.Width, original.Height, original.ShowFlyout);
+			XmlInterfaceVersion = original.XmlInterfaceVersion;
+			AddToParent(index);
 			foreach (ToolbarItemBase item in original.ToolbarItems)
 				item.CopyTo(this, -1);
 		}
 
-		private void ConstructorGuts(string name, string help, string loadPopup, AliasCollection aliases, bool wantsToBeShown, ToolbarOrient orientation, int width, int height, int showFlyout, MenuGroup parent, int index)
+		/// <summary>
+		/// Sets the values and the interface version (-1, which the public constructors pass, keeps the
+		/// default one), and appends the toolbar to the parent.
+		/// </summary>
+		private void ConstructorGuts(string name, string help, string loadPopup, AliasCollection aliases, bool wantsToBeShown, ToolbarOrient orientation, int width, int height, int showFlyout, MenuGroup parent, int interfaceVer)
+		{
+			SetValues(name, help, loadPopup, aliases, wantsToBeShown, orientation, width, height, showFlyout);
+			if (interfaceVer != -1)
+				XmlInterfaceVersion = interfaceVer;
+			AddToParent(-1);
+		}
+
+		private void SetValues(string name, string help, string loadPopup, AliasCollection aliases, bool wantsToBeShown, ToolbarOrient orientation, int width, int height, int showFlyout)
 		{
 			Name = name;
 			HelpString = help;
@@ -56,7 +71,6 @@ namespace Autodesk.AutoCAD.Customization
 			Width = width;
 			Height = height;
 			ShowFlyout = showFlyout;
-			AddToParent(index);
 		}
 
 		internal override IEnumerable Children()
@@ -87,16 +101,20 @@ namespace Autodesk.AutoCAD.Customization
 			DrawSeparator = drawSeparator;
 		}
 
-		/// <summary>A tool panel with the values and items of the toolbar, at that index.</summary>
-		internal ToolPanel(Toolbar original, MenuGroup parent, int index)
+		/// <summary>A tool panel with the values and items of the toolbar and that interface version, appended.</summary>
+		internal ToolPanel(Toolbar original, MenuGroup parent, int xmlInterfaceVersion)
+			: this(original, parent, xmlInterfaceVersion, -1)
+		{
+		}
+
+		/// <summary>A tool panel with the values and items of the toolbar and that interface version, at that index.</summary>
+		internal ToolPanel(Toolbar original, MenuGroup parent, int xmlInterfaceVersion, int index)
 			: base(true, parent)
 		{
-			ConstructorGuts(original.Name, original.HelpString, original.LoadPopup, parent, index);
-			foreach (string alias in original.Aliases)
-				Aliases.Add(alias);
+			CopyAll(original, index);
+			XmlInterfaceVersion = xmlInterfaceVersion;
 			if (original is ToolPanel)
 				DrawSeparator = ((ToolPanel)original).DrawSeparator;
-			CopyItems(original);
 		}
 
 		private void ConstructorGuts(string name, string help, string loadPopup, MenuGroup parent, int index)
@@ -109,7 +127,7 @@ namespace Autodesk.AutoCAD.Customization
 
 		internal override CustomizationElement CopyTo(ElementBase parent, int index)
 		{
-			return new ToolPanel(this, (MenuGroup)parent, index);
+			return new ToolPanel(this, (MenuGroup)parent, XmlInterfaceVersion, index);
 		}
 	}
 
@@ -222,6 +240,24 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(-1);
 		}
 
+		/// <summary>A copy of the panel set with its panels at that index, with new UIDs.</summary>
+		internal PanelSet(PanelSet original, MenuGroup parent, int index)
+			: base(parent)
+		{
+			CopyFrom(original);
+			AddToParent(index);
+			foreach (Panel panel in original.Panels)
+			{
+				Panel copy = new Panel(panel.Name, this, CopyRef(panel.ToolPanelRef), CopyRef(panel.SlideoutToolPanelRef));
+				copy.Aliases = new AliasCollection(copy, panel.Aliases.ToStringCollection());
+			}
+		}
+
+		private static ToolPanelRef CopyRef(ToolPanelRef original)
+		{
+			return original == null ? null : new ToolPanelRef { ToolPanelID = original.ToolPanelID };
+		}
+
 		internal override IEnumerable Children()
 		{
 			yield return Panels;
@@ -230,6 +266,11 @@ namespace Autodesk.AutoCAD.Customization
 		internal override IList CollectionFor(ElementBase child)
 		{
 			return child is Panel ? Panels : null;
+		}
+
+		internal override CustomizationElement CopyTo(ElementBase parent, int index)
+		{
+			return new PanelSet(this, (MenuGroup)parent, index);
 		}
 	}
 

@@ -148,7 +148,7 @@ namespace Autodesk.AutoCAD.Customization {
 		/// <summary>
 		/// This element and every element below it.
 		/// </summary>
-		internal System.Collections.Generic.IEnumerable<ElementBase> Descendants() {
+		internal virtual System.Collections.Generic.IEnumerable<ElementBase> Descendants() {
 			yield return this;
 			foreach (object child in Children()) {
 				var items = child is ElementBase ? new object[] { child } : child as System.Collections.IEnumerable;

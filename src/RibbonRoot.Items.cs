@@ -59,15 +59,16 @@ namespace Autodesk.AutoCAD.Customization
 			return child is RibbonItem ? Items : null;
 		}
 
-		/// <summary>A copy of the item and the items it holds, with new UIDs.</summary>
+		/// <summary>A copy of the item and the items it holds (a panel's launcher, a split button's command), with new UIDs.</summary>
 		internal override CustomizationElement CopyTo(ElementBase parent, int index)
 		{
 			var copy = (RibbonItem)Activator.CreateInstance(GetType(), true);
 			copy.CopyFrom(this);
 			copy.Text = Text;
 			copy.Parent = parent;
-			if (Items != null)
-				foreach (RibbonItem item in Items)
+			copy.Register();
+			foreach (object child in Children())
+				foreach (RibbonItem item in child as IEnumerable ?? new[] { child })
 					item.CopyTo(copy, -1);
 			copy.AddToParent(index);
 			return copy;

@@ -14,13 +14,15 @@ namespace Autodesk.AutoCAD.Customization {
         }
         
         /// <summary>
-        /// A tool panel made from the toolbar, before the reference (at the end when none); its
-        /// aliases, which the collection already holds, are stripped.
+        /// A tool panel made from the toolbar, before the reference (at the end when none); the
+        /// aliases that another tool panel of the collection holds are stripped.
         /// </summary>
         public ToolPanel Clone(Toolbar source, ToolPanel reference, ref ContainerCloneAction cloneAction) {
             int index = reference == null ? -1 : this.IndexOf(reference);
-            ToolPanel clone = new ToolPanel(source, this.Owner, index);
-            this.stripDuplicateAliases(clone.Aliases);
+            AliasCollection aliases = new AliasCollection(null, source.Aliases.ToStringCollection());
+            this.stripDuplicateAliases(aliases);
+            ToolPanel clone = new ToolPanel(source, this.Owner, source.XmlInterfaceVersion, index);
+            clone.Aliases = new AliasCollection(clone, aliases.ToStringCollection());
             cloneAction = ContainerCloneAction.Copied;
             return clone;
         }

@@ -10,13 +10,15 @@ namespace Autodesk.AutoCAD.Customization {
         }
         
         /// <summary>
-        /// A copy of the toolbar before the reference (at the end when none); its aliases, which the
-        /// collection already holds, are stripped.
+        /// A copy of the toolbar before the reference (at the end when none); the aliases that another
+        /// toolbar of the collection holds are stripped.
         /// </summary>
         public override CustomizationElement Clone(CustomizationElement source, CustomizationElement reference, ref ContainerCloneAction cloneAction) {
             int index = reference == null ? -1 : this.IndexOf(reference);
+            AliasCollection aliases = new AliasCollection(null, ((Toolbar)source).Aliases.ToStringCollection());
+            this.stripDuplicateAliases(aliases);
             Toolbar clone = new Toolbar((Toolbar)source, this.Owner, index);
-            this.stripDuplicateAliases(clone.Aliases);
+            clone.Aliases = new AliasCollection(clone, aliases.ToStringCollection());
             cloneAction = ContainerCloneAction.Copied;
             return clone;
         }

@@ -23,11 +23,10 @@ namespace Customization.Tests
 			return dir;
 		}
 
-		/// <summary>Every element of the section, the workspace configuration and double-click commands among them.</summary>
+		/// <summary>Every element of the section, the workspace configuration among them.</summary>
 		static List<ElementBase> Elements(CustomizationSection cs)
 		{
-			return cs.HeaderSection.Descendants().Concat(cs.Workspaces.WorkspaceConfigurations.Sections)
-				.Concat(cs.MenuGroup.Descendants()).Concat(cs.MenuGroup.DoubleClickActions.Cast<DoubleClickAction>().Select(d => d.Command)).ToList();
+			return cs.HeaderSection.Descendants().Concat(cs.Workspaces.WorkspaceConfigurations.Sections).Concat(cs.MenuGroup.Descendants()).ToList();
 		}
 
 		/// <summary>A section with every element kind, each value of each set to a value of its own.</summary>

@@ -53,6 +53,9 @@ namespace Customization.Tests
 			Assert.Same(elements[^1], mg.PanelSets[0]);
 			Assert.Equal("Line", macro.Macro.Name);
 			Assert.Equal(macro.ElementID, ((ToolbarButton)elements[2]).RefID);
+			var sized = new ImageMenuItem(image, macro, 0);
+			Assert.Same(sized, image.MenuItems[1]);
+			Assert.Equal(0, sized.Size);
 		}
 
 		[Fact]
@@ -133,6 +136,29 @@ namespace Customization.Tests
 			Assert.Equal(3, tbCopy.ToolbarItems.Count);
 			Assert.Empty(tbCopy.Aliases);
 			Assert.Same(tb, mg.Toolbars.FindToolbarWithAlias("DRAW"));
+			var foreign = (Toolbar)mg.Toolbars.Clone(new Toolbar("VALVES", new CustomizationSection().MenuGroup), null, ref action);
+			Assert.Equal("VALVES", Assert.Single(foreign.Aliases));
+
+			var toolPanel = new ToolPanel("Tools", mg) { Width = 7 };
+			var set = new PanelSet("Set", mg);
+			new Panel("P", set, new ToolPanelRef { ToolPanelID = toolPanel.ElementID }, null).Aliases.Add("P1");
+			var setCopy = (PanelSet)mg.PanelSets.Clone(set, null, ref action);
+			var panelCopy = (Panel)setCopy.Panels[0];
+			Assert.Equal(new object[] { "P", "P1", toolPanel.ElementID }, new object[] { panelCopy.Name, panelCopy.Aliases[0], panelCopy.ToolPanelRef.ToolPanelID });
+			Assert.Equal(7, mg.ToolPanels.Clone(toolPanel, null, ref action).Width);
+			var mouse = new ButtonGroup("Mouse", false, mg);
+			new ButtonItem(mouse, macro);
+			var mouseCopy = (ButtonGroup)mg.MouseButtons.Clone(mouse, null, ref action);
+			Assert.Same(mouseCopy, mg.MouseButtons[1]);
+			Assert.Equal(macro.ElementID, mouseCopy.ButtonItems[0].RefID);
+			var ribbonPanel = new RibbonPanelSource("Home", mg.RibbonRoot);
+			new RibbonButton(new RibbonRow(ribbonPanel), macro);
+			new RibbonDialogBoxLauncher(ribbonPanel);
+			var ribbonCopy = (RibbonPanelSource)mg.RibbonRoot.PanelSources.Clone(ribbonPanel, null, ref action);
+			var rowCopy = (RibbonRow)ribbonCopy.Items[0];
+			Assert.Same(ribbonCopy, cs.LookupElement(ribbonCopy.ElementID));
+			Assert.Same(rowCopy.Items[0], cs.LookupElement(rowCopy.Items[0].ElementID));
+			Assert.NotNull(ribbonCopy.DialogBoxLauncher);
 
 			var tablet = new TabletMenu(mg);
 			TabletMenuItem t1 = new TabletMenuItem(tablet, macro), t2 = new TabletMenuItem(tablet, macro);
@@ -151,8 +177,10 @@ namespace Customization.Tests
 			Assert.Null(cs.LookupElement(tb.ElementID));
 			Assert.Null(cs.LookupElement(first.ElementID));
 			Assert.Empty(ws.WorkspaceToolbars);
+			var click = new DoubleClickAction(mg, null, "LINE", null, macro, -1);
 			macro.Parent.MenuMacros.Remove(macro);
 			Assert.Null(tbCopy.ToolbarItems[0].RefID);
+			Assert.Null(click.Command.RefID);
 			Assert.Null(cs.LookupElement(macro.ElementID));
 		}
 
