@@ -122,9 +122,13 @@ namespace Autodesk.AutoCAD.Customization
 			return NewPopMenu(false, isUserCreated);
 		}
 
-		/// <summary>A new, empty shortcut menu among the menu group's pop menus, with the next context alias.</summary>
+		/// <summary>
+		/// A new, empty shortcut menu among the menu group's pop menus, with the next context alias;
+		/// the MNR is to be rebuilt.
+		/// </summary>
 		internal PopMenu CreateShortcutMenu()
 		{
+			_cs.SetMNRRebuildRequired();
 			return NewPopMenu(true, false);
 		}
 

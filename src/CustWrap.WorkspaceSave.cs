@@ -33,6 +33,18 @@ namespace Autodesk.AutoCAD.Customization
 			return null;
 		}
 
+		/// <summary>
+		/// The first item of the kind that matches among the items of this section's menu group or,
+		/// next, a loaded partial's, with the name of the menu group that holds it; null when none does.
+		/// </summary>
+		private T FindLoadedItem<T>(Func<MenuGroup, IEnumerable> items, Func<T, bool> match, out string group) where T : class
+		{
+			T found = null;
+			CustWrap holder = FindLoaded(c => (found = FindItem(items(c._cs.MenuGroup), match)) != null);
+			group = holder == null ? null : holder.MenuGroupName;
+			return found;
+		}
+
 		/// <summary>The workspace of that name: the one being saved or one of the section's.</summary>
 		private Workspace FindSavedWorkspace(string name)
 		{
@@ -70,17 +82,20 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>
-		/// Gives the workspace's entry for the toolbar (found by name or alias; made when missing) the
-		/// host's position, size and dock state; null when the workspace or the toolbar is unknown.
+		/// Gives the workspace's entry for the toolbar (found by name or alias in this section or a loaded
+		/// partial; made when missing) the host's position, size and dock state, and the menu group that
+		/// holds the toolbar; null when the workspace or the toolbar is unknown.
 		/// </summary>
 		internal WorkspaceToolbar UpdateWSToolbar(string ws, string tb, string data, int posX, int posY, int width, int height, int barDockState, int wideDocked, int textRows)
 		{
 			Workspace workspace = FindSavedWorkspace(ws);
-			Toolbar toolbar = FindItem<Toolbar>(_cs.MenuGroup.Toolbars, t => SameName(t.Name, tb) || t.Aliases.Contains(tb));
+			string group;
+			Toolbar toolbar = FindLoadedItem<Toolbar>(mg => mg.Toolbars, t => SameName(t.Name, tb) || t.Aliases.Contains(tb), out group);
 			if (workspace == null || toolbar == null)
 				return null;
 			WorkspaceToolbar wst = FindItem<WorkspaceToolbar>(workspace.WorkspaceToolbars, w => w.RefID == toolbar.ElementID)
-				?? new WorkspaceToolbar(workspace, toolbar.ElementID, _cs.MenuGroup.Name);
+				?? new WorkspaceToolbar(workspace, toolbar.ElementID, group);
+			wst.MenuGroup = group;
 			wst.Data = data;
 			wst.XVal = posX;
 			wst.YVal = posY;
@@ -93,17 +108,20 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>
-		/// Gives the workspace's entry for the pop menu (found by name or alias; made when missing) the
-		/// host's data; null when the workspace or the menu is unknown.
+		/// Gives the workspace's entry for the pop menu (found by name or alias in this section or a
+		/// loaded partial; made when missing) the host's data and the menu group that holds the menu;
+		/// null when the workspace or the menu is unknown.
 		/// </summary>
 		internal WorkspacePopMenu UpdateWSPop(string ws, string pm, string shortcutMenuData, int rotation)
 		{
 			Workspace workspace = FindSavedWorkspace(ws);
-			PopMenu menu = FindItem<PopMenu>(_cs.MenuGroup.PopMenus, p => SameName(p.Name, pm) || p.Aliases.Contains(pm));
+			string group;
+			PopMenu menu = FindLoadedItem<PopMenu>(mg => mg.PopMenus, p => SameName(p.Name, pm) || p.Aliases.Contains(pm), out group);
 			if (workspace == null || menu == null)
 				return null;
 			WorkspacePopMenu wsp = FindItem<WorkspacePopMenu>(workspace.WorkspacePopMenus, w => w.RefID == menu.ElementID)
-				?? new WorkspacePopMenu(workspace, menu.ElementID, _cs.MenuGroup.Name);
+				?? new WorkspacePopMenu(workspace, menu.ElementID, group);
+			wsp.MenuGroup = group;
 			wsp.ShortcutMenuData = shortcutMenuData;
 			wsp.Rotation = rotation;
 			return wsp;

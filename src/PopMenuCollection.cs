@@ -58,5 +58,16 @@ namespace Autodesk.AutoCAD.Customization {
             this.Add(popMenu);
             return true;
         }
+
+        /// <summary>
+        /// A removed shortcut menu leaves the references to it, and the MNR is to be rebuilt.
+        /// </summary>
+        protected override void OnRemoveComplete(int index, object obj) {
+            base.OnRemoveComplete(index, obj);
+            PopMenu popMenu = obj as PopMenu;
+            if ((popMenu != null) && popMenu.IsShortcutMenu && (this.Owner != null) && (this.Owner.CustomizationSection != null)) {
+                this.Owner.CustomizationSection.SetMNRRebuildRequired();
+            }
+        }
     }
 }

@@ -82,6 +82,12 @@ namespace Customization.Tests
 			var back = new CustomizationSection(cs.CUIFileName);
 			Assert.Equal(shortcut.Aliases[0], back.getPopMenu(shortcut.ElementID).Aliases[0]);
 			Assert.Equal(blank.ElementID, ((ButtonItem)back.LookupElement(b0.ElementID)).RefID);
+			Assert.False(back.MNRRebuildRequired);
+			back.CreateShortcutMenu();
+			Assert.True(back.MNRRebuildRequired);
+			var again = new CustomizationSection(cs.CUIFileName);
+			again.MenuGroup.PopMenus.Remove(again.getPopMenu(shortcut.ElementID));
+			Assert.True(again.MNRRebuildRequired);
 		}
 
 		[Fact]

@@ -64,6 +64,16 @@ namespace Customization.Tests
 			Assert.Null(cs.UpdateWSPop("Drafting", "Missing", "d", 0));
 			Assert.Null(cs.UpdateWSToolbar("Other", "Draw", "d", 0, 0, 0, 0, 0, 0, 0));
 			Assert.Single(ws.WorkspaceToolbars);
+
+			// A loaded partial's toolbar: its entry keeps the position and names the partial's menu group.
+			var part = new CustomizationSection();
+			part.MenuGroup.Name = "PART";
+			var partTb = new Toolbar("Valves", part.MenuGroup);
+			Assert.True(cs.AddPartialMenu_NoWorkspaceMerge(part));
+			Assert.Equal(partTb.ElementID, cs.UpdateWSToolbar("Drafting", "Valves", "d", 70, 0, 0, 0, 0, 0, 0).RefID);
+			Assert.True(cs.Save());
+			var entry = (WorkspaceToolbar)((Workspace)new CustomizationSection(cs.CUIFileName).Workspaces[0]).WorkspaceToolbars[1];
+			Assert.Equal((partTb.ElementID, 70, "PART"), (entry.RefID, entry.XVal, entry.MenuGroup));
 		}
 
 		[Fact]
