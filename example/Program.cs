@@ -43,6 +43,7 @@ class Program
 		return cs;
 	}
 
+	// A toolbar of another menu group, such as a partial file's, is named by its menu group and uid.
 	static void Print(CustomizationSection cs)
 	{
 		var mg = cs.MenuGroup;
@@ -51,6 +52,6 @@ class Program
 		Console.WriteLine("  menus: " + string.Join(", ", mg.PopMenus.Cast<PopMenu>().Select(p => p.Name + " (" + p.PopMenuItems.Count + " items)")));
 		foreach (Workspace ws in cs.Workspaces)
 			Console.WriteLine("  workspace " + ws.Name + ": " + string.Join(", ", ws.WorkspaceToolbars.Cast<WorkspaceToolbar>()
-				.Select(w => ((Toolbar)cs.LookupElement(w.RefID)).Name)));
+				.Select(w => cs.LookupElement(w.RefID)?.Name ?? w.MenuGroup + " " + w.RefID)));
 	}
 }

@@ -67,7 +67,10 @@ namespace Autodesk.AutoCAD.Customization
 			_partials.Add(partialCui, listedName);
 			partialCui.ParentCUI = this;
 			if (listedName != null)
-				PartialFiles.AddFile(listedName);
+			{
+				PartialFiles.Add(listedName);
+				PartialFiles.Owner.SetIsModified();
+			}
 			if (mergeWorkspaces)
 				MergeWorkspaces(partialCui);
 			_cs.SetMNRRebuildRequired();
@@ -159,7 +162,7 @@ namespace Autodesk.AutoCAD.Customization
 				return false;
 			partialCui.ParentCUI = null;
 			PartialFiles.Remove(listedName);
-			PartialFiles.SetModified();
+			PartialFiles.Owner.SetIsModified();
 			string group = partialCui.MenuGroupName;
 			foreach (Workspace ws in _cs.Workspaces)
 				foreach (IList references in new IList[] { ws.WorkspaceToolbars, ws.WorkspacePopMenus, ws.WorkspaceQuickAccessToolbars, ws.WorkspaceRibbonRoot.WorkspaceRibbonTabs })

@@ -23,12 +23,6 @@ namespace Autodesk.AutoCAD.Customization
 		{
 			_cs = cs;
 		}
-
-		/// <summary>The section this implementation works on.</summary>
-		internal CustomizationSection Section
-		{
-			get { return _cs; }
-		}
 		
 		#region Nested Types
 

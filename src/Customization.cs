@@ -75,23 +75,6 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
         /// <summary>
-        /// Adds the file name and marks the owner modified.
-        /// </summary>
-        internal void AddFile(string name)
-        {
-            Add(name);
-            OnModified();
-        }
-
-        /// <summary>
-        /// Marks the owner modified.
-        /// </summary>
-        internal void SetModified()
-        {
-            OnModified();
-        }
-
-        /// <summary>
         /// Returns the filename associated with the index provided.
         /// </summary>
         /// <param name="index">Specific index of the collection where

@@ -52,11 +52,6 @@ namespace Autodesk.AutoCAD.Customization
 			}
 		}
 
-		public int Count
-		{
-			get { return _elements.Count; }
-		}
-
 		public void Add(CustomizationElement element)
 		{
 			_elements[element.ElementID] = element;
@@ -156,10 +151,10 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>The element's UID; a new one replaces the old one in the UID table.</summary>
-		internal string ElementID
+		public string ElementID
 		{
 			get { return _uid; }
-			set
+			internal set
 			{
 				if (_uid == value)
 					return;
@@ -172,10 +167,10 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>The name of the element.</summary>
-		internal string Name { get; set { Set(ref field, value); } }
+		public string Name { get; set { Set(ref field, value); } }
 
 		/// <summary>The UID of the element this one refers to (a macro, toolbar, menu, panel or tab).</summary>
-		internal string RefID { get; set { Set(ref field, value); } }
+		public string RefID { get; set { Set(ref field, value); } }
 
 		/// <summary>
 		/// True for a reference that leaves its collection when what it refers to is removed;
@@ -276,8 +271,8 @@ namespace Autodesk.AutoCAD.Customization
 	public partial class MenuGroup
 	{
 		internal MacroGroupCollection MacroGroups;
-		internal PopMenuCollection PopMenus;
-		internal ToolbarCollection Toolbars;
+		public PopMenuCollection PopMenus;
+		public ToolbarCollection Toolbars;
 		internal ToolPanelCollection ToolPanels;
 		internal PanelSetCollection PanelSets;
 		internal ImageMenuCollection ImageMenus;
@@ -326,7 +321,7 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>The name of the menu group.</summary>
-		internal string Name
+		public string Name
 		{
 			get { return _name; }
 			set { Set(ref _name, value); }
@@ -336,7 +331,6 @@ namespace Autodesk.AutoCAD.Customization
 		internal bool IsModified
 		{
 			get { return _isModified; }
-			set { _isModified = value; }
 		}
 
 		/// <summary>Marks the menu group modified and tells the section.</summary>

@@ -15,7 +15,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>True for a menu that the user created.</summary>
 		internal bool IsUserCreated;
 		internal AliasCollection Aliases { get { return field ??= new AliasCollection(this); } set { field = value; } }
-		internal PopMenuItemCollection PopMenuItems { get { return field ??= new PopMenuItemCollection(this); } }
+		public PopMenuItemCollection PopMenuItems { get { return field ??= new PopMenuItemCollection(this); } }
 
 		internal PopMenu()
 			: base((ElementBase)null)

@@ -16,7 +16,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>True for a ToolPanel, which lives among the menu group's tool panels.</summary>
 		internal readonly bool IsToolPanel;
 		internal AliasCollection Aliases { get { return field ??= new AliasCollection(this); } set { field = value; } }
-		internal ToolbarItemCollection ToolbarItems { get { return field ??= new ToolbarItemCollection(this); } }
+		public ToolbarItemCollection ToolbarItems { get { return field ??= new ToolbarItemCollection(this); } }
 
 		internal Toolbar(bool isToolPanel)
 			: base((ElementBase)null)
@@ -323,13 +323,6 @@ namespace Autodesk.AutoCAD.Customization
 	{
 		/// <summary>The UID of the tool panel.</summary>
 		internal string ToolPanelID;
-
-		/// <summary>A reference to the tool panel.</summary>
-		internal ToolPanelRef(ToolPanel toolPanel)
-			: base((ElementBase)null)
-		{
-			ToolPanelID = toolPanel == null ? null : toolPanel.ElementID;
-		}
 	}
 
 	public partial class QuickAccessToolbar

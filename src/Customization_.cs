@@ -401,12 +401,6 @@ namespace Autodesk.AutoCAD.Customization
 		
 		private EventHandler h;
 
-        internal CustomizationModification(CustomizationSection parent, EventHandler handler)
-        {
-            Parent = parent;
-            h = handler;
-        }
-
         /// <summary>True while a file is parsed.</summary>
         internal bool IsParsing
         {

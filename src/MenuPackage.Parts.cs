@@ -24,7 +24,7 @@ namespace Autodesk.AutoCAD.Customization
 	internal partial class CUIParser
 	{
 		private CustomizationSection _cs;
-		private string _rootElementName;
+		private string _rootElementName = "CustSection";
 		private bool bMenuPackageSerialization;
 		/// <summary>The version of the file being read.</summary>
 		internal static FileVersion currentFileVersion;
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>The parser of the menu group part: the section, less what stands in other parts.</summary>
 		private static CUIParser Parser(CustomizationSection cs)
 		{
-			return new CUIParser(cs) { MenuPackageSerialization = true, RootElementName = "CustSection" };
+			return new CUIParser(cs) { MenuPackageSerialization = true };
 		}
 
 		/// <summary>Reads the section from the menu group part and its ribbon root from the ribbon part.</summary>

@@ -15,7 +15,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal string CustomData { get; set { Set(ref field, value); } }
 		internal string Palettes { get; set { Set(ref field, value); } }
 		internal string Note { get; set { Set(ref field, value); } }
-		internal WorkspaceToolbarCollection WorkspaceToolbars { get { return field ??= new WorkspaceToolbarCollection(this); } }
+		public WorkspaceToolbarCollection WorkspaceToolbars { get { return field ??= new WorkspaceToolbarCollection(this); } }
 		internal WorkspacePopMenuCollection WorkspacePopMenus { get { return field ??= new WorkspacePopMenuCollection(this); } }
 		internal WorkspaceQuickAccessToolbarCollection WorkspaceQuickAccessToolbars { get { return field ??= new WorkspaceQuickAccessToolbarCollection(this); } }
 		internal WorkspaceDockableWindowCollection DockableWindows { get { return field ??= new WorkspaceDockableWindowCollection(this); } }
@@ -24,14 +24,6 @@ namespace Autodesk.AutoCAD.Customization
 		internal Workspace()
 			: base((ElementBase)null)
 		{
-		}
-
-		/// <summary>A workspace of that name, put among the section's workspaces.</summary>
-		internal Workspace(CustomizationSection parent, string name)
-			: base(parent)
-		{
-			ConstructorGuts(parent);
-			Name = name;
 		}
 
 		private void ConstructorGuts(CustomizationSection parent)
@@ -72,7 +64,7 @@ namespace Autodesk.AutoCAD.Customization
 	public partial class WorkspaceToolbar
 	{
 		/// <summary>The name of the menu group that holds the toolbar.</summary>
-		internal string MenuGroup { get; set { Set(ref field, value); } }
+		public string MenuGroup { get; internal set { Set(ref field, value); } }
 		internal string Data { get; set { Set(ref field, value); } }
 		internal int XVal { get; set { Set(ref field, value); } }
 		internal int YVal { get; set { Set(ref field, value); } }

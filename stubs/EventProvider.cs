@@ -6,34 +6,20 @@ using System.Text;
 
 namespace System.Diagnostics.Eventing
 {
-	/// <summary>Describes an event: its id, version, channel, level, opcode, task and keywords.</summary>
+	/// <summary>Describes an event; of its values only the id is read.</summary>
 	public struct EventDescriptor
 	{
 		public EventDescriptor(int id, byte version, byte channel, byte level, byte opcode, int task, long keywords)
 		{
 			EventId = id;
-			Version = version;
-			Channel = channel;
-			Level = level;
-			Opcode = opcode;
-			Task = task;
-			Keywords = keywords;
 		}
 
 		public int EventId { get; }
-		public byte Version { get; }
-		public byte Channel { get; }
-		public byte Level { get; }
-		public byte Opcode { get; }
-		public int Task { get; }
-		public long Keywords { get; }
 	}
 
 	/// <summary>An event provider that writes its events to System.Diagnostics.Trace.</summary>
-	public class EventProvider : IDisposable
+	public class EventProvider
 	{
-		private bool _enabled = true;
-
 		public EventProvider(Guid providerGuid)
 		{
 			ProviderId = providerGuid;
@@ -43,7 +29,7 @@ namespace System.Diagnostics.Eventing
 
 		public bool IsEnabled()
 		{
-			return _enabled;
+			return true;
 		}
 
 		/// <summary>
@@ -52,8 +38,6 @@ namespace System.Diagnostics.Eventing
 		/// </summary>
 		protected unsafe bool WriteEvent(ref EventDescriptor eventDescriptor, int dataCount, IntPtr data)
 		{
-			if (!_enabled)
-				return false;
 			var text = new StringBuilder();
 			text.Append("Event ").Append(eventDescriptor.EventId).Append(" of ").Append(ProviderId);
 			byte* entry = (byte*)data;
@@ -68,11 +52,6 @@ namespace System.Diagnostics.Eventing
 			}
 			Trace.WriteLine(text.ToString());
 			return true;
-		}
-
-		public void Dispose()
-		{
-			_enabled = false;
 		}
 	}
 }

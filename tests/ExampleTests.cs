@@ -11,13 +11,20 @@ namespace Customization.Tests
 		[Fact]
 		public void TheExampleSavesAndReopensBothForms()
 		{
-			string folder = FileTests.NewFolder();
+			string folder = FileTests.NewFolder(), file = Path.Combine(folder, "partial.cui");
+			var cs = new CustomizationSection();
+			var part = new CustomizationSection();
+			part.MenuGroup.Name = "PART";
+			var partTb = new Toolbar("Valves", part.MenuGroup);
+			cs.CreateWSToolbar(new Workspace(cs) { Name = "Drafting" }, partTb, part);
+			cs.SaveAs(file);
 			var output = new StringWriter();
 			TextWriter console = Console.Out;
 			Console.SetOut(output);
 			try
 			{
-				Assert.Equal(0, Assembly.Load("Example").EntryPoint.Invoke(null, new object[] { new[] { folder } }));
+				foreach (string[] args in new[] { new[] { folder }, new[] { folder, file } })
+					Assert.Equal(0, Assembly.Load("Example").EntryPoint.Invoke(null, new object[] { args }));
 			}
 			finally
 			{
@@ -25,6 +32,7 @@ namespace Customization.Tests
 				CustomizationSection.SetVersion();
 			}
 			Assert.Equal(2, output.ToString().Split("workspace Drafting: Example").Length - 1);
+			Assert.Equal(2, output.ToString().Split("workspace Drafting: PART " + partTb.ElementID + ", Example").Length - 1);
 			Assert.True(File.Exists(Path.Combine(folder, "Example.cuix")));
 		}
 	}

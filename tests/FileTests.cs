@@ -45,7 +45,7 @@ namespace Customization.Tests
 			new ToolbarControl(tb, "Layer", -1);
 			var tp = new ToolPanel("Tools", mg);
 			new ToolbarButton(tp, macro, -1);
-			new Panel("P", new PanelSet("Set", mg), new ToolPanelRef(tp), new ToolPanelRef(tp));
+			new Panel("P", new PanelSet("Set", mg), new ToolPanelRef { ToolPanelID = tp.ElementID }, new ToolPanelRef { ToolPanelID = tp.ElementID });
 			new ImageMenuItem(new ImageMenu(mg, "Img"), macro, "lib", "name", "slide", -1);
 			new ScreenMenuItem(new ScreenMenu(mg, "Scr"), macro);
 			new TabletMenuItem(new TabletMenu(mg), macro);
@@ -81,7 +81,7 @@ namespace Customization.Tests
 			new RibbonTabSelector { Parent = mg.RibbonRoot }.AddToParent(-1);
 			mg.LspFiles.Add("a.lsp");
 			cs.HeaderSection.CommonConfiguration.CommonItems.PartialCuiFiles.Add("p.cui");
-			var ws = new Workspace(cs, "WS");
+			var ws = new Workspace(cs) { Name = "WS" };
 			new WorkspaceToolbar(ws, tb.ElementID, "G");
 			new WorkspacePopMenu(ws, pop.ElementID, "G");
 			new WorkspaceQuickAccessToolbar(ws, qat.ElementID, "G");

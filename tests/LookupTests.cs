@@ -21,7 +21,7 @@ namespace Customization.Tests
 			var item = new PopMenuItem(macro, "Line", pop, -1);
 			var qat = new QuickAccessToolbar("Q", mg);
 			var panel = new Panel("P", new PanelSet("S", mg));
-			var ws = new Workspace(cs, "W");
+			var ws = new Workspace(cs) { Name = "W" };
 			var getters = new (Func<string, object>, CustomizationElement, CustomizationElement)[] {
 				(cs.getMenuMacro, macro, tb), (cs.getMenuObj, pop, ws), (cs.getPopMenu, pop, item),
 				(cs.getPopMenuItemBase, item, pop), (cs.getToolbar, tb, toolPanel), (cs.getQuickAccessToolbar, qat, tb),
@@ -105,12 +105,13 @@ namespace Customization.Tests
 
 			var full = new CustomizationSection();
 			full.MenuGroup.Name = "MINE";
-			var mine = new MacroGroup("Mine", full.MenuGroup);
+			new MacroGroup("Mine", full.MenuGroup);
+			full.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "full.cui"));
+			full = new CustomizationSection(full.CUIFileName);
 			var items = full.HeaderSection.CommonConfiguration.CommonItems;
-			full.MenuGroup.IsModified = false;
 			full.EnsureMenuHasDefaults();
 			Assert.Equal("MINE", full.MenuGroup.Name);
-			Assert.Same(mine, Assert.Single(full.MenuGroup.MacroGroups));
+			Assert.Equal("Mine", ((MacroGroup)Assert.Single(full.MenuGroup.MacroGroups)).Name);
 			Assert.Same(items, full.HeaderSection.CommonConfiguration.CommonItems);
 			Assert.False(full.MenuGroup.IsModified);
 		}

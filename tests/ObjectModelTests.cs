@@ -63,7 +63,7 @@ namespace Customization.Tests
 		{
 			MenuMacro macro;
 			var cs = NewSection(out macro);
-			var ws = new Workspace(cs, "Drafting");
+			var ws = new Workspace(cs) { Name = "Drafting" };
 			var tb = new Toolbar("Draw", cs.MenuGroup);
 			var wsTb = new WorkspaceToolbar(ws, tb.ElementID, "MAIN");
 			Assert.True(cs.HeaderSectionIsModified);
@@ -72,7 +72,7 @@ namespace Customization.Tests
 			try
 			{
 				cs = NewSection(out macro);
-				ws = new Workspace(cs, "Drafting");
+				ws = new Workspace(cs) { Name = "Drafting" };
 				macro.Macro.Command = "^C^C_circle";
 				new Toolbar("Parsed", cs.MenuGroup);
 			}
@@ -101,7 +101,7 @@ namespace Customization.Tests
 			CustomizationSection.IsParsing = true;
 			try
 			{
-				ws = new Workspace(cs, "Drafting");
+				ws = new Workspace(cs) { Name = "Drafting" };
 			}
 			finally
 			{
@@ -171,7 +171,7 @@ namespace Customization.Tests
 			Assert.Same(replacement, tb.ToolbarItems[2]);
 			Assert.Same(replacement, cs.LookupElement(last.ElementID));
 
-			var ws = new Workspace(cs, "Drafting");
+			var ws = new Workspace(cs) { Name = "Drafting" };
 			new WorkspaceToolbar(ws, tb.ElementID, "MAIN");
 			mg.Toolbars.Remove(tb);
 			Assert.Null(cs.LookupElement(tb.ElementID));

@@ -12,7 +12,7 @@ namespace Customization.Tests
 			var cs = new CustomizationSection();
 			cs.MenuGroup.Name = group;
 			tb = new Toolbar("T" + group, cs.MenuGroup);
-			cs.CreateWSToolbar(new Workspace(cs, "One"), tb, cs);
+			cs.CreateWSToolbar(new Workspace(cs) { Name = "One" }, tb, cs);
 			cs.SaveAs(Path.Combine(folder, name));
 			return cs;
 		}

@@ -13,8 +13,8 @@ namespace Customization.Tests
 		{
 			cs.MenuGroup.Name = "MAIN";
 			other.MenuGroup.Name = "PART";
-			one = new Workspace(cs, "One");
-			two = new Workspace(cs, "Two");
+			one = new Workspace(cs) { Name = "One" };
+			two = new Workspace(cs) { Name = "Two" };
 			Unmark();
 		}
 
