@@ -17,13 +17,52 @@ namespace Autodesk.AutoCAD.Customization
 		private string _root;
 
 		/// <summary>Names that the id fields above lack.</summary>
-		private string id_SubName, id_ImagePath, id_ScreenName, id_Submenus, id_IsMenu, id_MenuName, id_MenuSubName,
-			id_PropertyValue, id_ShowProperties, id_MaintainAspectRatio, id_LoadPopup, id_ShowFlyout, id_SlideoutToolPanelRef,
-			id_ShortName, id_Menu, id_RightMRU, id_LeftMRU, id_TopMRU, id_BottomMRU, id_CustomData, id_Palettes, id_Note,
-			id_Data, id_WideDocked, id_ShortcutMenuData, id_Rotation, id_PaneClsid, id_ShowMode, id_Keep, id_Browser,
-			id_ShowState, id_Rect, id_ShowKeyboard, id_CtrlDock, id_DockingWin, id_DockLeft, id_DockRight, id_DockTop,
-			id_DockBottom, id_Backup, id_TopOver, id_BottomOver, id_SceneMode, id_WinState, id_ShowStateHigh,
-			id_RibbonSplitButtonCommand;
+		private string id_SubName;
+		private string id_ImagePath;
+		private string id_ScreenName;
+		private string id_Submenus;
+		private string id_IsMenu;
+		private string id_MenuName;
+		private string id_MenuSubName;
+		private string id_PropertyValue;
+		private string id_ShowProperties;
+		private string id_MaintainAspectRatio;
+		private string id_LoadPopup;
+		private string id_ShowFlyout;
+		private string id_SlideoutToolPanelRef;
+		private string id_ShortName;
+		private string id_Menu;
+		private string id_RightMRU;
+		private string id_LeftMRU;
+		private string id_TopMRU;
+		private string id_BottomMRU;
+		private string id_CustomData;
+		private string id_Palettes;
+		private string id_Note;
+		private string id_Data;
+		private string id_WideDocked;
+		private string id_ShortcutMenuData;
+		private string id_Rotation;
+		private string id_PaneClsid;
+		private string id_ShowMode;
+		private string id_Keep;
+		private string id_Browser;
+		private string id_ShowState;
+		private string id_Rect;
+		private string id_ShowKeyboard;
+		private string id_CtrlDock;
+		private string id_DockingWin;
+		private string id_DockLeft;
+		private string id_DockRight;
+		private string id_DockTop;
+		private string id_DockBottom;
+		private string id_Backup;
+		private string id_TopOver;
+		private string id_BottomOver;
+		private string id_SceneMode;
+		private string id_WinState;
+		private string id_ShowStateHigh;
+		private string id_RibbonSplitButtonCommand;
 
 		/// <summary>Takes the names that the reading uses into the reader's name table.</summary>
 		protected override void InitIDs()
@@ -215,7 +254,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 			CUIParser.currentFileVersion = null;
 			Reader.MoveToContent();
-			if (!Is(id1_CustSection))
+			if (!Read_IsElement(id1_CustSection))
 				throw new XmlException("The document element is " + Reader.LocalName + ", not " + id1_CustSection + ".");
 			Read_Children(cs);
 		}
@@ -228,35 +267,35 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>True when the current element has the name of that id.</summary>
-		private bool Is(string id)
+		private bool Read_IsElement(string id)
 		{
 			return (object)Reader.LocalName == (object)id;
 		}
 
 		/// <summary>The attribute's value; null when it is absent.</summary>
-		private string S(string id)
+		private string Read_String(string id)
 		{
 			return Reader.GetAttribute(id);
 		}
 
 		/// <summary>The attribute's number; 0 when it is absent.</summary>
-		private int I(string id)
+		private int Read_Int(string id)
 		{
-			string s = S(id);
+			string s = Read_String(id);
 			return s == null ? 0 : XmlConvert.ToInt32(s);
 		}
 
 		/// <summary>The attribute's flag; false when it is absent.</summary>
-		private bool B(string id)
+		private bool Read_Bool(string id)
 		{
-			string s = S(id);
+			string s = Read_String(id);
 			return s != null && XmlConvert.ToBoolean(s);
 		}
 
 		/// <summary>The attribute's enum value; the default when it is absent.</summary>
-		private T E<T>(string id) where T : struct
+		private T Read_Enum<T>(string id) where T : struct
 		{
-			string s = S(id);
+			string s = Read_String(id);
 			return s == null ? default(T) : Enum.Parse<T>(s);
 		}
 
@@ -282,13 +321,13 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>True for an element that only holds the items of a collection.</summary>
 		private bool IsContainer()
 		{
-			return Is(id24_PopMenuRoot) || Is(id_ContextPopMenuRoot) || Is(id20_ToolbarRoot) || Is(id_ToolPanelRoot)
-				|| Is(id143_PanelSetRoot) || Is(id12_ImageMenuRoot) || Is(id15_ScreenMenuRoot) || Is(id9_TabletMenuRoot)
-				|| Is(id111_MouseButtonRoot) || Is(id112_DigitizerButtonRoot) || Is(id36_AcceleratorRoot) || Is(id31_OverrideRoot)
-				|| Is(id_DoubleClickRoot) || Is(id_QuickPropertiesRoot) || Is(id_RolloverTooltipRoot) || Is(id_QuickAccessToolbarRoot)
-				|| Is(id_LSPFiles) || Is(id50_WorkspaceRoot) || Is(id49_WorkspaceConfigRoot) || Is(id52_CommonConfiguration)
-				|| Is(id44_WSToolbarRoot) || Is(id46_WSPopRoot) || Is(id_WSQuickAccessToolbarRoot) || Is(id42_WSESWRoot)
-				|| Is(id_RibbonPanelSourceCollection) || Is(id_RibbonTabSourceCollection) || Is(id_RibbonTabSelectors);
+			return Read_IsElement(id24_PopMenuRoot) || Read_IsElement(id_ContextPopMenuRoot) || Read_IsElement(id20_ToolbarRoot) || Read_IsElement(id_ToolPanelRoot)
+				|| Read_IsElement(id143_PanelSetRoot) || Read_IsElement(id12_ImageMenuRoot) || Read_IsElement(id15_ScreenMenuRoot) || Read_IsElement(id9_TabletMenuRoot)
+				|| Read_IsElement(id111_MouseButtonRoot) || Read_IsElement(id112_DigitizerButtonRoot) || Read_IsElement(id36_AcceleratorRoot) || Read_IsElement(id31_OverrideRoot)
+				|| Read_IsElement(id_DoubleClickRoot) || Read_IsElement(id_QuickPropertiesRoot) || Read_IsElement(id_RolloverTooltipRoot) || Read_IsElement(id_QuickAccessToolbarRoot)
+				|| Read_IsElement(id_LSPFiles) || Read_IsElement(id50_WorkspaceRoot) || Read_IsElement(id49_WorkspaceConfigRoot) || Read_IsElement(id52_CommonConfiguration)
+				|| Read_IsElement(id44_WSToolbarRoot) || Read_IsElement(id46_WSPopRoot) || Read_IsElement(id_WSQuickAccessToolbarRoot) || Read_IsElement(id42_WSESWRoot)
+				|| Read_IsElement(id_RibbonPanelSourceCollection) || Read_IsElement(id_RibbonTabSourceCollection) || Read_IsElement(id_RibbonTabSelectors);
 		}
 
 		/// <summary>
@@ -301,18 +340,18 @@ namespace Autodesk.AutoCAD.Customization
 			string n = Reader.LocalName;
 			if (CUIParser.itemsToSkip.Contains(n) || CUIParser.itemsToSkip.Contains(Reader.GetAttribute(id75_Name)))
 				Reader.Skip();
-			else if (Is(id3_FileVersion))
+			else if (Read_IsElement(id3_FileVersion))
 				Read_FileVersion(((CustomizationSection)parent).FileVersionInternal);
 			else if (IsContainer())
 			{
 				_root = n;
 				Read_Children(parent);
 			}
-			else if (Is(id123_Alias))
+			else if (Read_IsElement(id123_Alias))
 				parent.Children().OfType<AliasCollection>().First().Add(Reader.ReadElementContentAsString());
-			else if (Is(id72_PartialMenuFile))
+			else if (Read_IsElement(id72_PartialMenuFile))
 				((CommonItems)parent).PartialCuiFiles.Add(Reader.ReadElementContentAsString());
-			else if (Is(id_LSPFile))
+			else if (Read_IsElement(id_LSPFile))
 				((MenuGroup)parent).LspFiles.Add(Reader.ReadElementContentAsString());
 			else
 			{
@@ -325,14 +364,14 @@ namespace Autodesk.AutoCAD.Customization
 				var ce = e as CustomizationElement;
 				if (ce != null)
 				{
-					if (S(id71_UID) != null)
-						ce.ElementID = S(id71_UID);
-					ce.Name = S(id75_Name);
-					ce.RefID = S(id81_pUID);
+					if (Read_String(id71_UID) != null)
+						ce.ElementID = Read_String(id71_UID);
+					ce.Name = Read_String(id75_Name);
+					ce.RefID = Read_String(id81_pUID);
 				}
 				if (e is RibbonItem)
 				{
-					((RibbonItem)e).Text = S(id_Text);
+					((RibbonItem)e).Text = Read_String(id_Text);
 					mRibbonControlItems.Add((RibbonItem)e);
 				}
 				Read_Children(e);
@@ -343,10 +382,10 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Reads the file's version into the section's; a version this library cannot read fails.</summary>
 		private void Read_FileVersion(FileVersion v)
 		{
-			v.MajorVersion = I(id56_MajorVersion);
-			v.MinorVersion = I(id57_MinorVersion);
-			v.IncrementalVersion = I(id57_IncrementalVersion);
-			v.UserVersion = I(id58_UserVersion);
+			v.MajorVersion = Read_Int(id56_MajorVersion);
+			v.MinorVersion = Read_Int(id57_MinorVersion);
+			v.IncrementalVersion = Read_Int(id57_IncrementalVersion);
+			v.UserVersion = Read_Int(id58_UserVersion);
 			CUIParser.currentFileVersion = v;
 			if (v.CompareTo(PostRioFileVer) < 0 || v.MajorVersion > CustomizationSection.CUIFileMajorVersion)
 				throw new FileIncompatibleException(string.Format("The customization file version {0}.{1}.{2} is not supported.", v.MajorVersion, v.MinorVersion, v.IncrementalVersion));
@@ -385,112 +424,112 @@ namespace Autodesk.AutoCAD.Customization
 		/// </summary>
 		private ElementBase Create(ElementBase parent)
 		{
-			if (Is(id4_Header))
+			if (Read_IsElement(id4_Header))
 				return ((CustomizationSection)parent).HeaderSection;
-			if (Is(id51_CommonItems))
+			if (Read_IsElement(id51_CommonItems))
 				return ((HeaderSection)parent).CommonConfiguration.CommonItems;
-			if (Is(id_RibbonRoot))
+			if (Read_IsElement(id_RibbonRoot))
 				return ((MenuGroup)parent).RibbonRoot;
-			if (Is(id5_MenuGroup))
+			if (Read_IsElement(id5_MenuGroup))
 			{
 				MenuGroup group = ((CustomizationSection)parent).MenuGroup;
-				group.Name = S(id75_Name);
+				group.Name = Read_String(id75_Name);
 				return group;
 			}
-			if (Is(id47_Workspace))
-				return new Workspace { ShortName = S(id_ShortName), Menu = S(id_Menu), RightMRU = S(id_RightMRU), LeftMRU = S(id_LeftMRU),
-					TopMRU = S(id_TopMRU), BottomMRU = S(id_BottomMRU), CustomData = S(id_CustomData), Palettes = S(id_Palettes), Note = S(id_Note) };
-			if (Is(id43_WSToolbar))
-				return new WorkspaceToolbar { MenuGroup = S(id5_MenuGroup), Data = S(id_Data), XVal = I(id83_xval), YVal = I(id84_yval), Width = I(id95_Width),
-					Height = I(id94_Height), DockState = I(id88_DockFloat), WideDocked = I(id_WideDocked), TextRows = I(id85_rows) };
-			if (Is(id45_WSPop))
-				return new WorkspacePopMenu { MenuGroup = S(id5_MenuGroup), ShortcutMenuData = S(id_ShortcutMenuData), Rotation = I(id_Rotation) };
-			if (Is(id_WSQuickAccessToolbarReference))
-				return new WorkspaceQuickAccessToolbar { MenuGroup = S(id5_MenuGroup), Data = S(id_Data) };
-			if (Is(id41_WSESW))
-				return new WorkspaceDockableWindow { PaneClsid = S(id_PaneClsid), ShowMode = I(id_ShowMode), Note = S(id_Note), Keep = S(id_Keep),
-					Browser = S(id_Browser), CustomData = S(id_CustomData), ShowState = I(id_ShowState), Rect = S(id_Rect), ShowKeyboard = I(id_ShowKeyboard),
-					CtrlDock = I(id_CtrlDock), DockingWin = I(id_DockingWin), DockLeft = I(id_DockLeft), DockRight = I(id_DockRight), DockTop = I(id_DockTop),
-					DockBottom = I(id_DockBottom), Backup = I(id_Backup), TopOver = S(id_TopOver), BottomOver = S(id_BottomOver), SceneMode = S(id_SceneMode),
-					WinState = I(id_WinState), ShowStateHigh = I(id_ShowStateHigh) };
-			if (Is(id_WSRibbonRoot))
+			if (Read_IsElement(id47_Workspace))
+				return new Workspace { ShortName = Read_String(id_ShortName), Menu = Read_String(id_Menu), RightMRU = Read_String(id_RightMRU), LeftMRU = Read_String(id_LeftMRU),
+					TopMRU = Read_String(id_TopMRU), BottomMRU = Read_String(id_BottomMRU), CustomData = Read_String(id_CustomData), Palettes = Read_String(id_Palettes), Note = Read_String(id_Note) };
+			if (Read_IsElement(id43_WSToolbar))
+				return new WorkspaceToolbar { MenuGroup = Read_String(id5_MenuGroup), Data = Read_String(id_Data), XVal = Read_Int(id83_xval), YVal = Read_Int(id84_yval), Width = Read_Int(id95_Width),
+					Height = Read_Int(id94_Height), DockState = Read_Int(id88_DockFloat), WideDocked = Read_Int(id_WideDocked), TextRows = Read_Int(id85_rows) };
+			if (Read_IsElement(id45_WSPop))
+				return new WorkspacePopMenu { MenuGroup = Read_String(id5_MenuGroup), ShortcutMenuData = Read_String(id_ShortcutMenuData), Rotation = Read_Int(id_Rotation) };
+			if (Read_IsElement(id_WSQuickAccessToolbarReference))
+				return new WorkspaceQuickAccessToolbar { MenuGroup = Read_String(id5_MenuGroup), Data = Read_String(id_Data) };
+			if (Read_IsElement(id41_WSESW))
+				return new WorkspaceDockableWindow { PaneClsid = Read_String(id_PaneClsid), ShowMode = Read_Int(id_ShowMode), Note = Read_String(id_Note), Keep = Read_String(id_Keep),
+					Browser = Read_String(id_Browser), CustomData = Read_String(id_CustomData), ShowState = Read_Int(id_ShowState), Rect = Read_String(id_Rect), ShowKeyboard = Read_Int(id_ShowKeyboard),
+					CtrlDock = Read_Int(id_CtrlDock), DockingWin = Read_Int(id_DockingWin), DockLeft = Read_Int(id_DockLeft), DockRight = Read_Int(id_DockRight), DockTop = Read_Int(id_DockTop),
+					DockBottom = Read_Int(id_DockBottom), Backup = Read_Int(id_Backup), TopOver = Read_String(id_TopOver), BottomOver = Read_String(id_BottomOver), SceneMode = Read_String(id_SceneMode),
+					WinState = Read_Int(id_WinState), ShowStateHigh = Read_Int(id_ShowStateHigh) };
+			if (Read_IsElement(id_WSRibbonRoot))
 				return new WSRibbonRoot();
-			if (Is(id_WSRibbonTabSourceReference))
-				return new WSRibbonTabSourceReference { MenuGroup = S(id5_MenuGroup), Show = S(id_Show) };
-			if (Is(id_WSRibbonPanelSourceReference))
-				return new WSRibbonPanelSourceReference { MenuGroup = S(id5_MenuGroup), Show = S(id_Show) };
-			if (Is(id48_WorkspaceConfig))
-				return new WorkspaceConfig { Data = S(id_Data) };
-			if (Is(id40_MacroGroup))
-				return new MacroGroup { Name = S(id75_Name), DefaultGroup = B(id100_DefaultGroup) };
-			if (Is(id39_MenuMacro))
+			if (Read_IsElement(id_WSRibbonTabSourceReference))
+				return new WSRibbonTabSourceReference { MenuGroup = Read_String(id5_MenuGroup), Show = Read_String(id_Show) };
+			if (Read_IsElement(id_WSRibbonPanelSourceReference))
+				return new WSRibbonPanelSourceReference { MenuGroup = Read_String(id5_MenuGroup), Show = Read_String(id_Show) };
+			if (Read_IsElement(id48_WorkspaceConfig))
+				return new WorkspaceConfig { Data = Read_String(id_Data) };
+			if (Read_IsElement(id40_MacroGroup))
+				return new MacroGroup { Name = Read_String(id75_Name), DefaultGroup = Read_Bool(id100_DefaultGroup) };
+			if (Read_IsElement(id39_MenuMacro))
 				return new MenuMacro();
-			if (Is(id38_Macro))
-				return new Macro { Type = E<MacroType>(id67_MacroType), Name = S(id75_Name), Command = S(id106_Command), Tags = S(id_Tags),
-					HelpString = S(id107_HelpString), SmallImage = S(id108_SmallImage), LargeImage = S(id109_LargeImage) };
-			if (Is(id_ToolTip))
-				return new ToolTip((Macro)parent) { BasicContent = S(id_TTBasicContent), ExtendedContent = S(id_TTExtendedContent) };
-			if (Is(id23_PopMenu))
-				return new PopMenu { IsShortcutMenu = _root == id_ContextPopMenuRoot, Description = S(id80_Description), SubName = S(id_SubName) };
-			if (Is(id22_PopMenuItem))
+			if (Read_IsElement(id38_Macro))
+				return new Macro { Type = Read_Enum<MacroType>(id67_MacroType), Name = Read_String(id75_Name), Command = Read_String(id106_Command), Tags = Read_String(id_Tags),
+					HelpString = Read_String(id107_HelpString), SmallImage = Read_String(id108_SmallImage), LargeImage = Read_String(id109_LargeImage) };
+			if (Read_IsElement(id_ToolTip))
+				return new ToolTip((Macro)parent) { BasicContent = Read_String(id_TTBasicContent), ExtendedContent = Read_String(id_TTExtendedContent) };
+			if (Read_IsElement(id23_PopMenu))
+				return new PopMenu { IsShortcutMenu = _root == id_ContextPopMenuRoot, Description = Read_String(id80_Description), SubName = Read_String(id_SubName) };
+			if (Read_IsElement(id22_PopMenuItem))
 				return new PopMenuItem();
-			if (Is(id21_PopMenuRef))
+			if (Read_IsElement(id21_PopMenuRef))
 				return new PopMenuRef();
-			if (Is(id19_Toolbar) || Is(id144_ToolPanel))
+			if (Read_IsElement(id19_Toolbar) || Read_IsElement(id144_ToolPanel))
 			{
-				Toolbar t = Is(id144_ToolPanel) ? new ToolPanel { DrawSeparator = B(id_DrawSeparator) } : new Toolbar(false);
-				t.HelpString = S(id107_HelpString);
-				t.LoadPopup = S(id_LoadPopup);
-				t.ToolbarVisible = B(id70_ToolbarVisible);
-				t.Orientation = E<ToolbarOrient>(id63_ToolbarOrient);
-				t.Width = I(id95_Width);
-				t.Height = I(id94_Height);
-				t.ShowFlyout = I(id_ShowFlyout);
+				Toolbar t = Read_IsElement(id144_ToolPanel) ? new ToolPanel { DrawSeparator = Read_Bool(id_DrawSeparator) } : new Toolbar(false);
+				t.HelpString = Read_String(id107_HelpString);
+				t.LoadPopup = Read_String(id_LoadPopup);
+				t.ToolbarVisible = Read_Bool(id70_ToolbarVisible);
+				t.Orientation = Read_Enum<ToolbarOrient>(id63_ToolbarOrient);
+				t.Width = Read_Int(id95_Width);
+				t.Height = Read_Int(id94_Height);
+				t.ShowFlyout = Read_Int(id_ShowFlyout);
 				return t;
 			}
-			if (Is(id16_ToolbarButton))
+			if (Read_IsElement(id16_ToolbarButton))
 				return new ToolbarButton();
-			if (Is(id17_ToolbarFlyout))
-				return new ToolbarFlyout { UseOwnIcon = B(id132_UseOwnIcon) };
-			if (Is(id18_ToolbarControl))
-				return new ToolbarControl { ControlType = S(id69_ControlType) };
-			if (Is(id_PanelSet))
+			if (Read_IsElement(id17_ToolbarFlyout))
+				return new ToolbarFlyout { UseOwnIcon = Read_Bool(id132_UseOwnIcon) };
+			if (Read_IsElement(id18_ToolbarControl))
+				return new ToolbarControl { ControlType = Read_String(id69_ControlType) };
+			if (Read_IsElement(id_PanelSet))
 				return new PanelSet();
-			if (Is(id_Panel))
+			if (Read_IsElement(id_Panel))
 			{
 				var panel = new Panel();
-				panel.SetRefs(Ref(S(id_ToolPanelRef)), Ref(S(id_SlideoutToolPanelRef)));
+				panel.SetRefs(Ref(Read_String(id_ToolPanelRef)), Ref(Read_String(id_SlideoutToolPanelRef)));
 				return panel;
 			}
-			if (Is(id11_ImageMenu))
-				return new ImageMenu { ImagePath = S(id_ImagePath) };
-			if (Is(id10_ImageMenuItem))
-				return new ImageMenuItem { SlideLibrary = S(id138_SlideLibrary), SlideName = S(id139_SlideName), Size = I(id_Size) };
-			if (Is(id14_ScreenMenu))
-				return new ScreenMenu { ScreenName = S(id_ScreenName), Submenus = I(id_Submenus), IsMenu = B(id_IsMenu) };
-			if (Is(id13_ScreenMenuItem))
-				return new ScreenMenuItem { Style = I(id73_Display) };
-			if (Is(id8_TabletMenu))
-				return new TabletMenu { Rows = I(id141_Rows), Columns = I(id142_Columns) };
-			if (Is(id7_TabletMenuItem))
+			if (Read_IsElement(id11_ImageMenu))
+				return new ImageMenu { ImagePath = Read_String(id_ImagePath) };
+			if (Read_IsElement(id10_ImageMenuItem))
+				return new ImageMenuItem { SlideLibrary = Read_String(id138_SlideLibrary), SlideName = Read_String(id139_SlideName), Size = Read_Int(id_Size) };
+			if (Read_IsElement(id14_ScreenMenu))
+				return new ScreenMenu { ScreenName = Read_String(id_ScreenName), Submenus = Read_Int(id_Submenus), IsMenu = Read_Bool(id_IsMenu) };
+			if (Read_IsElement(id13_ScreenMenuItem))
+				return new ScreenMenuItem { Style = Read_Int(id73_Display) };
+			if (Read_IsElement(id8_TabletMenu))
+				return new TabletMenu { Rows = Read_Int(id141_Rows), Columns = Read_Int(id142_Columns) };
+			if (Read_IsElement(id7_TabletMenuItem))
 				return new TabletMenuItem();
-			if (Is(id26_ButtonGroup))
+			if (Read_IsElement(id26_ButtonGroup))
 				return new ButtonGroup { IsDigitizer = _root == id112_DigitizerButtonRoot };
-			if (Is(id25_ButtonItem))
+			if (Read_IsElement(id25_ButtonItem))
 				return new ButtonItem();
-			if (Is(id35_MenuAccelerator))
-				return new MenuAccelerator { MenuName = S(id_MenuName), MenuSubName = S(id_MenuSubName), VirtCode = B(id118_bUseVirtual), ItemOverride = S(id28_OverrideItem) };
-			if (Is(id30_Override))
-				return new TemporaryOverride { Macro2ID = S(id32_MacroRef) };
-			if (Is(id_DoubleClickAction))
-				return new DoubleClickAction { DxfName = S(id_DxfName), PropertyValue = S(id_PropertyValue) };
-			if (Is(id106_Command))
+			if (Read_IsElement(id35_MenuAccelerator))
+				return new MenuAccelerator { MenuName = Read_String(id_MenuName), MenuSubName = Read_String(id_MenuSubName), VirtCode = Read_Bool(id118_bUseVirtual), ItemOverride = Read_String(id28_OverrideItem) };
+			if (Read_IsElement(id30_Override))
+				return new TemporaryOverride { Macro2ID = Read_String(id32_MacroRef) };
+			if (Read_IsElement(id_DoubleClickAction))
+				return new DoubleClickAction { DxfName = Read_String(id_DxfName), PropertyValue = Read_String(id_PropertyValue) };
+			if (Read_IsElement(id106_Command))
 				return new DoubleClickCmd();
-			if (Is(id_QuickObjectType))
-				return new ObjectType { IsRolloverTooltip = _root == id_RolloverTooltipRoot, ShowProperties = B(id_ShowProperties), MaintainAspectRatio = B(id_MaintainAspectRatio) };
-			if (Is(id_QuickObjectProperty))
+			if (Read_IsElement(id_QuickObjectType))
+				return new ObjectType { IsRolloverTooltip = _root == id_RolloverTooltipRoot, ShowProperties = Read_Bool(id_ShowProperties), MaintainAspectRatio = Read_Bool(id_MaintainAspectRatio) };
+			if (Read_IsElement(id_QuickObjectProperty))
 				return new ObjectProperty();
-			if (Is(id_QuickAccessToolbar))
+			if (Read_IsElement(id_QuickAccessToolbar))
 				return new QuickAccessToolbar();
 			return CreateRibbonItem();
 		}
@@ -498,45 +537,45 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>The ribbon item that the current XML element stands for; null for none.</summary>
 		private RibbonItem CreateRibbonItem()
 		{
-			if (Is(id_RibbonPanelSource))
+			if (Read_IsElement(id_RibbonPanelSource))
 				return new RibbonPanelSource();
-			if (Is(id_RibbonButton))
+			if (Read_IsElement(id_RibbonButton))
 				return new RibbonButton();
-			if (Is(id_RibbonToggleButton))
+			if (Read_IsElement(id_RibbonToggleButton))
 				return new RibbonToggleButton();
-			if (Is(id_RibbonCommandButton))
+			if (Read_IsElement(id_RibbonCommandButton))
 				return new RibbonCommandButton();
-			if (Is(id_RibbonSeparator))
+			if (Read_IsElement(id_RibbonSeparator))
 				return new RibbonSeparator();
-			if (Is(id_RibbonGalleryControl))
+			if (Read_IsElement(id_RibbonGalleryControl))
 				return new RibbonGalleryControl();
-			if (Is(id_RibbonControl))
+			if (Read_IsElement(id_RibbonControl))
 				return new RibbonControl();
-			if (Is(id_RibbonRow))
+			if (Read_IsElement(id_RibbonRow))
 				return new RibbonRow();
-			if (Is(id_RibbonFoldPanel))
+			if (Read_IsElement(id_RibbonFoldPanel))
 				return new RibbonFoldPanel();
-			if (Is(id_RibbonRowPanel))
+			if (Read_IsElement(id_RibbonRowPanel))
 				return new RibbonRowPanel();
-			if (Is(id_RibbonDataBoundDropDown))
+			if (Read_IsElement(id_RibbonDataBoundDropDown))
 				return new RibbonDataBoundDropDown();
-			if (Is(id_RibbonSplitButton))
+			if (Read_IsElement(id_RibbonSplitButton))
 				return new RibbonSplitButton();
-			if (Is(id_RibbonPanelBreak))
+			if (Read_IsElement(id_RibbonPanelBreak))
 				return new RibbonPanelBreak();
-			if (Is(id_QuickAccessToolbarStandardItem))
+			if (Read_IsElement(id_QuickAccessToolbarStandardItem))
 				return new QuickAccessToolbarStandardItem();
-			if (Is(id_RibbonControlBase))
+			if (Read_IsElement(id_RibbonControlBase))
 				return new RibbonControlBase();
-			if (Is(id_RibbonTabSource))
+			if (Read_IsElement(id_RibbonTabSource))
 				return new RibbonTabSource();
-			if (Is(id_RibbonPanelSourceReference))
+			if (Read_IsElement(id_RibbonPanelSourceReference))
 				return new RibbonPanelSourceReference();
-			if (Is(id_RibbonTabSelector))
+			if (Read_IsElement(id_RibbonTabSelector))
 				return new RibbonTabSelector();
-			if (Is(id_DialogBoxLauncher))
+			if (Read_IsElement(id_DialogBoxLauncher))
 				return new RibbonDialogBoxLauncher();
-			if (Is(id_RibbonSplitButtonCommand))
+			if (Read_IsElement(id_RibbonSplitButtonCommand))
 				return new RibbonSplitButtonCommand();
 			return null;
 		}

@@ -28,30 +28,30 @@ namespace Autodesk.AutoCAD.Customization
 		}
 
 		/// <summary>Writes the value as an attribute; nothing for null.</summary>
-		private void A(string n, object v)
+		private void Write_Attribute(string n, object v)
 		{
 			if (v != null)
 				WriteAttribute(n, v is bool ? XmlConvert.ToString((bool)v) : Convert.ToString(v, CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>Starts the element and writes what every element has: UID, Name and the UID it refers to.</summary>
-		private void Begin(string n, CustomizationElement o)
+		private void Write_ElementStart(string n, CustomizationElement o)
 		{
 			WriteStartElement(n);
-			A("UID", o.ElementID);
-			A("Name", o.Name);
-			A("pUID", o.RefID);
+			Write_Attribute("UID", o.ElementID);
+			Write_Attribute("Name", o.Name);
+			Write_Attribute("pUID", o.RefID);
 		}
 
 		/// <summary>Writes an element that holds no more than what every element has.</summary>
 		private void Write_Element(string n, CustomizationElement o)
 		{
-			Begin(n, o);
+			Write_ElementStart(n, o);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes the items under a root element of that name; nothing when there are none.</summary>
-		private void Root<T>(string n, IEnumerable items, Action<T> write)
+		private void Write_ItemsRoot<T>(string n, IEnumerable items, Action<T> write)
 		{
 			bool open = false;
 			foreach (T item in items)
@@ -76,21 +76,21 @@ namespace Autodesk.AutoCAD.Customization
 		private void Write_FileVersion(FileVersion o)
 		{
 			WriteStartElement("FileVersion");
-			A("MajorVersion", CustomizationSection.CUIFileMajorVersion);
-			A("MinorVersion", CustomizationSection.CUIFileMinorVersion);
-			A("IncrementalVersion", CustomizationSection.CUIFileIncrementalVersion);
-			A("UserVersion", o.UserVersion);
+			Write_Attribute("MajorVersion", CustomizationSection.CUIFileMajorVersion);
+			Write_Attribute("MinorVersion", CustomizationSection.CUIFileMinorVersion);
+			Write_Attribute("IncrementalVersion", CustomizationSection.CUIFileIncrementalVersion);
+			Write_Attribute("UserVersion", o.UserVersion);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes the header: workspaces, workspace configuration and partial files.</summary>
 		private void Write_Header(HeaderSection o)
 		{
-			Begin("Header", o);
-			Root<Workspace>("WorkspaceRoot", o.Workspaces, Write_Workspace);
-			Root<WorkspaceConfig>("WorkspaceConfigRoot", o.Workspaces.WorkspaceConfigurations.Sections, Write_WorkspaceConfig);
+			Write_ElementStart("Header", o);
+			Write_ItemsRoot<Workspace>("WorkspaceRoot", o.Workspaces, Write_Workspace);
+			Write_ItemsRoot<WorkspaceConfig>("WorkspaceConfigRoot", o.Workspaces.WorkspaceConfigurations.Sections, Write_WorkspaceConfig);
 			WriteStartElement("CommonConfiguration");
-			Begin("CommonItems", o.CommonConfiguration.CommonItems);
+			Write_ElementStart("CommonItems", o.CommonConfiguration.CommonItems);
 			foreach (string file in o.CommonConfiguration.CommonItems.PartialCuiFiles)
 				WriteElementString("PartialMenuFile", file);
 			WriteEndElement();
@@ -101,28 +101,28 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a section of the workspace configuration.</summary>
 		private void Write_WorkspaceConfig(WorkspaceConfig o)
 		{
-			Begin("WorkspaceConfig", o);
-			A("Data", o.Data);
+			Write_ElementStart("WorkspaceConfig", o);
+			Write_Attribute("Data", o.Data);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a workspace with the toolbars, menus, windows and ribbon tabs it shows.</summary>
 		private void Write_Workspace(Workspace o)
 		{
-			Begin("Workspace", o);
-			A("ShortName", o.ShortName);
-			A("Menu", o.Menu);
-			A("RightMRU", o.RightMRU);
-			A("LeftMRU", o.LeftMRU);
-			A("TopMRU", o.TopMRU);
-			A("BottomMRU", o.BottomMRU);
-			A("CustomData", o.CustomData);
-			A("Palettes", o.Palettes);
-			A("Note", o.Note);
-			Root<WorkspaceToolbar>("WSToolbarRoot", o.WorkspaceToolbars, Write_WSToolbar);
-			Root<WorkspacePopMenu>("WSPopRoot", o.WorkspacePopMenus, Write_WSPop);
-			Root<WorkspaceQuickAccessToolbar>("WSQuickAccessToolbarRoot", o.WorkspaceQuickAccessToolbars, Write_WSQuickAccessToolbar);
-			Root<WorkspaceDockableWindow>("WSESWRoot", o.DockableWindows, Write_WSESW);
+			Write_ElementStart("Workspace", o);
+			Write_Attribute("ShortName", o.ShortName);
+			Write_Attribute("Menu", o.Menu);
+			Write_Attribute("RightMRU", o.RightMRU);
+			Write_Attribute("LeftMRU", o.LeftMRU);
+			Write_Attribute("TopMRU", o.TopMRU);
+			Write_Attribute("BottomMRU", o.BottomMRU);
+			Write_Attribute("CustomData", o.CustomData);
+			Write_Attribute("Palettes", o.Palettes);
+			Write_Attribute("Note", o.Note);
+			Write_ItemsRoot<WorkspaceToolbar>("WSToolbarRoot", o.WorkspaceToolbars, Write_WSToolbar);
+			Write_ItemsRoot<WorkspacePopMenu>("WSPopRoot", o.WorkspacePopMenus, Write_WSPop);
+			Write_ItemsRoot<WorkspaceQuickAccessToolbar>("WSQuickAccessToolbarRoot", o.WorkspaceQuickAccessToolbars, Write_WSQuickAccessToolbar);
+			Write_ItemsRoot<WorkspaceDockableWindow>("WSESWRoot", o.DockableWindows, Write_WSESW);
 			Write_WSRibbonRoot(o.WorkspaceRibbonRoot);
 			WriteEndElement();
 		}
@@ -130,80 +130,80 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a toolbar of a workspace.</summary>
 		private void Write_WSToolbar(WorkspaceToolbar o)
 		{
-			Begin("WSToolbar", o);
-			A("MenuGroup", o.MenuGroup);
-			A("Data", o.Data);
-			A("xval", o.XVal);
-			A("yval", o.YVal);
-			A("Width", o.Width);
-			A("Height", o.Height);
-			A("DockFloat", o.DockState);
-			A("WideDocked", o.WideDocked);
-			A("rows", o.TextRows);
+			Write_ElementStart("WSToolbar", o);
+			Write_Attribute("MenuGroup", o.MenuGroup);
+			Write_Attribute("Data", o.Data);
+			Write_Attribute("xval", o.XVal);
+			Write_Attribute("yval", o.YVal);
+			Write_Attribute("Width", o.Width);
+			Write_Attribute("Height", o.Height);
+			Write_Attribute("DockFloat", o.DockState);
+			Write_Attribute("WideDocked", o.WideDocked);
+			Write_Attribute("rows", o.TextRows);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a shortcut menu of a workspace.</summary>
 		private void Write_WSPop(WorkspacePopMenu o)
 		{
-			Begin("WSPop", o);
-			A("MenuGroup", o.MenuGroup);
-			A("ShortcutMenuData", o.ShortcutMenuData);
-			A("Rotation", o.Rotation);
+			Write_ElementStart("WSPop", o);
+			Write_Attribute("MenuGroup", o.MenuGroup);
+			Write_Attribute("ShortcutMenuData", o.ShortcutMenuData);
+			Write_Attribute("Rotation", o.Rotation);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a quick access toolbar of a workspace.</summary>
 		private void Write_WSQuickAccessToolbar(WorkspaceQuickAccessToolbar o)
 		{
-			Begin("WSQuickAccessToolbarReference", o);
-			A("MenuGroup", o.MenuGroup);
-			A("Data", o.Data);
+			Write_ElementStart("WSQuickAccessToolbarReference", o);
+			Write_Attribute("MenuGroup", o.MenuGroup);
+			Write_Attribute("Data", o.Data);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a dockable window of a workspace.</summary>
 		private void Write_WSESW(WorkspaceDockableWindow o)
 		{
-			Begin("WSESW", o);
-			A("PaneClsid", o.PaneClsid);
-			A("ShowMode", o.ShowMode);
-			A("Note", o.Note);
-			A("Keep", o.Keep);
-			A("Browser", o.Browser);
-			A("CustomData", o.CustomData);
-			A("ShowState", o.ShowState);
-			A("Rect", o.Rect);
-			A("ShowKeyboard", o.ShowKeyboard);
-			A("CtrlDock", o.CtrlDock);
-			A("DockingWin", o.DockingWin);
-			A("DockLeft", o.DockLeft);
-			A("DockRight", o.DockRight);
-			A("DockTop", o.DockTop);
-			A("DockBottom", o.DockBottom);
-			A("Backup", o.Backup);
-			A("TopOver", o.TopOver);
-			A("BottomOver", o.BottomOver);
-			A("SceneMode", o.SceneMode);
-			A("WinState", o.WinState);
-			A("ShowStateHigh", o.ShowStateHigh);
+			Write_ElementStart("WSESW", o);
+			Write_Attribute("PaneClsid", o.PaneClsid);
+			Write_Attribute("ShowMode", o.ShowMode);
+			Write_Attribute("Note", o.Note);
+			Write_Attribute("Keep", o.Keep);
+			Write_Attribute("Browser", o.Browser);
+			Write_Attribute("CustomData", o.CustomData);
+			Write_Attribute("ShowState", o.ShowState);
+			Write_Attribute("Rect", o.Rect);
+			Write_Attribute("ShowKeyboard", o.ShowKeyboard);
+			Write_Attribute("CtrlDock", o.CtrlDock);
+			Write_Attribute("DockingWin", o.DockingWin);
+			Write_Attribute("DockLeft", o.DockLeft);
+			Write_Attribute("DockRight", o.DockRight);
+			Write_Attribute("DockTop", o.DockTop);
+			Write_Attribute("DockBottom", o.DockBottom);
+			Write_Attribute("Backup", o.Backup);
+			Write_Attribute("TopOver", o.TopOver);
+			Write_Attribute("BottomOver", o.BottomOver);
+			Write_Attribute("SceneMode", o.SceneMode);
+			Write_Attribute("WinState", o.WinState);
+			Write_Attribute("ShowStateHigh", o.ShowStateHigh);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes the ribbon of a workspace: its tabs with their panels.</summary>
 		private void Write_WSRibbonRoot(WSRibbonRoot o)
 		{
-			Begin("WSRibbonRoot", o);
+			Write_ElementStart("WSRibbonRoot", o);
 			foreach (WSRibbonTabSourceReference tab in o.WorkspaceRibbonTabs)
 			{
-				Begin("WSRibbonTabSourceReference", tab);
-				A("MenuGroup", tab.MenuGroup);
-				A("Show", tab.Show);
+				Write_ElementStart("WSRibbonTabSourceReference", tab);
+				Write_Attribute("MenuGroup", tab.MenuGroup);
+				Write_Attribute("Show", tab.Show);
 				foreach (WSRibbonPanelSourceReference panel in tab.WorkspaceRibbonPanels)
 				{
-					Begin("WSRibbonPanelSourceReference", panel);
-					A("MenuGroup", panel.MenuGroup);
-					A("Show", panel.Show);
+					Write_ElementStart("WSRibbonPanelSourceReference", panel);
+					Write_Attribute("MenuGroup", panel.MenuGroup);
+					Write_Attribute("Show", panel.Show);
 					WriteEndElement();
 				}
 				WriteEndElement();
@@ -215,28 +215,28 @@ namespace Autodesk.AutoCAD.Customization
 		private void Write_MenuGroup(MenuGroup o)
 		{
 			WriteStartElement("MenuGroup");
-			A("Name", o.Name);
+			Write_Attribute("Name", o.Name);
 			foreach (MacroGroup group in o.MacroGroups)
 				Write_MacroGroup(group);
-			Root<PopMenu>("PopMenuRoot", o.PopMenus.Cast<PopMenu>().Where(p => !p.IsShortcutMenu), Write_PopMenu);
-			Root<PopMenu>("ContextPopMenuRoot", o.PopMenus.Cast<PopMenu>().Where(p => p.IsShortcutMenu), Write_PopMenu);
-			Root<Toolbar>("ToolbarRoot", o.Toolbars, Write_Toolbar);
-			Root<Toolbar>("ToolPanelRoot", o.ToolPanels, Write_Toolbar);
-			Root<PanelSet>("PanelSetRoot", o.PanelSets, Write_PanelSet);
-			Root<ImageMenu>("ImageMenuRoot", o.ImageMenus, Write_ImageMenu);
-			Root<ScreenMenu>("ScreenMenuRoot", o.ScreenMenus, Write_ScreenMenu);
-			Root<TabletMenu>("TabletMenuRoot", o.TabletMenus, Write_TabletMenu);
-			Root<ButtonGroup>("MouseButtonRoot", o.MouseButtons, Write_ButtonGroup);
-			Root<ButtonGroup>("DigitizerButtonRoot", o.DigitizerButtons, Write_ButtonGroup);
-			Root<MenuAccelerator>("AcceleratorRoot", o.Accelerators, Write_MenuAccelerator);
-			Root<TemporaryOverride>("OverrideRoot", o.TemporaryOverrides, Write_Override);
-			Root<DoubleClickAction>("DoubleClickRoot", o.DoubleClickActions, Write_DoubleClickAction);
-			Root<ObjectType>("QuickPropertiesRoot", o.QuickProperties, Write_QuickObjectType);
-			Root<ObjectType>("RolloverTooltipRoot", o.RolloverTooltips, Write_QuickObjectType);
-			Root<QuickAccessToolbar>("QuickAccessToolbarRoot", o.QuickAccessToolbars, Write_QuickAccessToolbar);
+			Write_ItemsRoot<PopMenu>("PopMenuRoot", o.PopMenus.Cast<PopMenu>().Where(p => !p.IsShortcutMenu), Write_PopMenu);
+			Write_ItemsRoot<PopMenu>("ContextPopMenuRoot", o.PopMenus.Cast<PopMenu>().Where(p => p.IsShortcutMenu), Write_PopMenu);
+			Write_ItemsRoot<Toolbar>("ToolbarRoot", o.Toolbars, Write_Toolbar);
+			Write_ItemsRoot<Toolbar>("ToolPanelRoot", o.ToolPanels, Write_Toolbar);
+			Write_ItemsRoot<PanelSet>("PanelSetRoot", o.PanelSets, Write_PanelSet);
+			Write_ItemsRoot<ImageMenu>("ImageMenuRoot", o.ImageMenus, Write_ImageMenu);
+			Write_ItemsRoot<ScreenMenu>("ScreenMenuRoot", o.ScreenMenus, Write_ScreenMenu);
+			Write_ItemsRoot<TabletMenu>("TabletMenuRoot", o.TabletMenus, Write_TabletMenu);
+			Write_ItemsRoot<ButtonGroup>("MouseButtonRoot", o.MouseButtons, Write_ButtonGroup);
+			Write_ItemsRoot<ButtonGroup>("DigitizerButtonRoot", o.DigitizerButtons, Write_ButtonGroup);
+			Write_ItemsRoot<MenuAccelerator>("AcceleratorRoot", o.Accelerators, Write_MenuAccelerator);
+			Write_ItemsRoot<TemporaryOverride>("OverrideRoot", o.TemporaryOverrides, Write_Override);
+			Write_ItemsRoot<DoubleClickAction>("DoubleClickRoot", o.DoubleClickActions, Write_DoubleClickAction);
+			Write_ItemsRoot<ObjectType>("QuickPropertiesRoot", o.QuickProperties, Write_QuickObjectType);
+			Write_ItemsRoot<ObjectType>("RolloverTooltipRoot", o.RolloverTooltips, Write_QuickObjectType);
+			Write_ItemsRoot<QuickAccessToolbar>("QuickAccessToolbarRoot", o.QuickAccessToolbars, Write_QuickAccessToolbar);
 			if (WriteFullContents)
 				Write_RibbonRoot(o.RibbonRoot);
-			Root<string>("LSPFiles", o.LspFiles, file => WriteElementString("LSPFile", file));
+			Write_ItemsRoot<string>("LSPFiles", o.LspFiles, file => WriteElementString("LSPFile", file));
 			WriteEndElement();
 		}
 
@@ -244,8 +244,8 @@ namespace Autodesk.AutoCAD.Customization
 		private void Write_MacroGroup(MacroGroup o)
 		{
 			WriteStartElement("MacroGroup");
-			A("Name", o.Name);
-			A("DefaultGroup", o.DefaultGroup);
+			Write_Attribute("Name", o.Name);
+			Write_Attribute("DefaultGroup", o.DefaultGroup);
 			foreach (MenuMacro macro in o.MenuMacros)
 				Write_MenuMacro(macro);
 			WriteEndElement();
@@ -254,7 +254,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a menu macro with its macro.</summary>
 		private void Write_MenuMacro(MenuMacro o)
 		{
-			Begin("MenuMacro", o);
+			Write_ElementStart("MenuMacro", o);
 			if (o.Macro != null)
 				Write_Macro(o.Macro);
 			WriteEndElement();
@@ -264,18 +264,18 @@ namespace Autodesk.AutoCAD.Customization
 		private void Write_Macro(Macro o)
 		{
 			WriteStartElement("Macro");
-			A("MacroType", o.Type);
-			A("Name", o.Name);
-			A("Command", o.Command);
-			A("Tags", o.Tags);
-			A("HelpString", o.HelpString);
-			A("SmallImage", o.SmallImage);
-			A("LargeImage", o.LargeImage);
+			Write_Attribute("MacroType", o.Type);
+			Write_Attribute("Name", o.Name);
+			Write_Attribute("Command", o.Command);
+			Write_Attribute("Tags", o.Tags);
+			Write_Attribute("HelpString", o.HelpString);
+			Write_Attribute("SmallImage", o.SmallImage);
+			Write_Attribute("LargeImage", o.LargeImage);
 			if (o.ToolTip != null)
 			{
 				WriteStartElement("ToolTip");
-				A("TTBasicContent", o.ToolTip.BasicContent);
-				A("TTExtendedContent", o.ToolTip.ExtendedContent);
+				Write_Attribute("TTBasicContent", o.ToolTip.BasicContent);
+				Write_Attribute("TTExtendedContent", o.ToolTip.ExtendedContent);
 				WriteEndElement();
 			}
 			WriteEndElement();
@@ -284,9 +284,9 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a pop or shortcut menu with its items.</summary>
 		private void Write_PopMenu(PopMenu o)
 		{
-			Begin("PopMenu", o);
-			A("Description", o.Description);
-			A("SubName", o.SubName);
+			Write_ElementStart("PopMenu", o);
+			Write_Attribute("Description", o.Description);
+			Write_Attribute("SubName", o.SubName);
 			Write_Aliases(o.Aliases);
 			foreach (PopMenuItemBase item in o.PopMenuItems)
 				Write_Element(item is PopMenuRef ? "PopMenuRef" : "PopMenuItem", item);
@@ -296,16 +296,16 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a toolbar or tool panel with its items.</summary>
 		private void Write_Toolbar(Toolbar o)
 		{
-			Begin(o is ToolPanel ? "ToolPanel" : "Toolbar", o);
-			A("HelpString", o.HelpString);
-			A("LoadPopup", o.LoadPopup);
-			A("ToolbarVisible", o.ToolbarVisible);
-			A("ToolbarOrient", o.Orientation);
-			A("Width", o.Width);
-			A("Height", o.Height);
-			A("ShowFlyout", o.ShowFlyout);
+			Write_ElementStart(o is ToolPanel ? "ToolPanel" : "Toolbar", o);
+			Write_Attribute("HelpString", o.HelpString);
+			Write_Attribute("LoadPopup", o.LoadPopup);
+			Write_Attribute("ToolbarVisible", o.ToolbarVisible);
+			Write_Attribute("ToolbarOrient", o.Orientation);
+			Write_Attribute("Width", o.Width);
+			Write_Attribute("Height", o.Height);
+			Write_Attribute("ShowFlyout", o.ShowFlyout);
 			if (o is ToolPanel)
-				A("DrawSeparator", ((ToolPanel)o).DrawSeparator);
+				Write_Attribute("DrawSeparator", ((ToolPanel)o).DrawSeparator);
 			Write_Aliases(o.Aliases);
 			foreach (ToolbarItemBase item in o.ToolbarItems)
 				Write_ToolbarItem(item);
@@ -315,23 +315,23 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a button, flyout or control of a toolbar.</summary>
 		private void Write_ToolbarItem(ToolbarItemBase o)
 		{
-			Begin(o is ToolbarFlyout ? "ToolbarFlyout" : o is ToolbarControl ? "ToolbarControl" : "ToolbarButton", o);
+			Write_ElementStart(o is ToolbarFlyout ? "ToolbarFlyout" : o is ToolbarControl ? "ToolbarControl" : "ToolbarButton", o);
 			if (o is ToolbarFlyout)
-				A("UseOwnIcon", ((ToolbarFlyout)o).UseOwnIcon);
+				Write_Attribute("UseOwnIcon", ((ToolbarFlyout)o).UseOwnIcon);
 			if (o is ToolbarControl)
-				A("ControlType", ((ToolbarControl)o).ControlType);
+				Write_Attribute("ControlType", ((ToolbarControl)o).ControlType);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a panel set with its panels and their tool panel references.</summary>
 		private void Write_PanelSet(PanelSet o)
 		{
-			Begin("PanelSet", o);
+			Write_ElementStart("PanelSet", o);
 			foreach (Panel panel in o.Panels)
 			{
-				Begin("Panel", panel);
-				A("ToolPanelRef", panel.ToolPanelRef == null ? null : panel.ToolPanelRef.ToolPanelID);
-				A("SlideoutToolPanelRef", panel.SlideoutToolPanelRef == null ? null : panel.SlideoutToolPanelRef.ToolPanelID);
+				Write_ElementStart("Panel", panel);
+				Write_Attribute("ToolPanelRef", panel.ToolPanelRef == null ? null : panel.ToolPanelRef.ToolPanelID);
+				Write_Attribute("SlideoutToolPanelRef", panel.SlideoutToolPanelRef == null ? null : panel.SlideoutToolPanelRef.ToolPanelID);
 				Write_Aliases(panel.Aliases);
 				WriteEndElement();
 			}
@@ -341,15 +341,15 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes an image menu with its items.</summary>
 		private void Write_ImageMenu(ImageMenu o)
 		{
-			Begin("ImageMenu", o);
-			A("ImagePath", o.ImagePath);
+			Write_ElementStart("ImageMenu", o);
+			Write_Attribute("ImagePath", o.ImagePath);
 			Write_Aliases(o.Aliases);
 			foreach (ImageMenuItem item in o.MenuItems)
 			{
-				Begin("ImageMenuItem", item);
-				A("SlideLibrary", item.SlideLibrary);
-				A("SlideName", item.SlideName);
-				A("Size", item.Size);
+				Write_ElementStart("ImageMenuItem", item);
+				Write_Attribute("SlideLibrary", item.SlideLibrary);
+				Write_Attribute("SlideName", item.SlideName);
+				Write_Attribute("Size", item.Size);
 				WriteEndElement();
 			}
 			WriteEndElement();
@@ -358,15 +358,15 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a screen menu with its items.</summary>
 		private void Write_ScreenMenu(ScreenMenu o)
 		{
-			Begin("ScreenMenu", o);
-			A("ScreenName", o.ScreenName);
-			A("Submenus", o.Submenus);
-			A("IsMenu", o.IsMenu);
+			Write_ElementStart("ScreenMenu", o);
+			Write_Attribute("ScreenName", o.ScreenName);
+			Write_Attribute("Submenus", o.Submenus);
+			Write_Attribute("IsMenu", o.IsMenu);
 			Write_Aliases(o.Aliases);
 			foreach (ScreenMenuItem item in o.MenuItems)
 			{
-				Begin("ScreenMenuItem", item);
-				A("Display", item.Style);
+				Write_ElementStart("ScreenMenuItem", item);
+				Write_Attribute("Display", item.Style);
 				WriteEndElement();
 			}
 			WriteEndElement();
@@ -375,9 +375,9 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a tablet menu with its items.</summary>
 		private void Write_TabletMenu(TabletMenu o)
 		{
-			Begin("TabletMenu", o);
-			A("Rows", o.Rows);
-			A("Columns", o.Columns);
+			Write_ElementStart("TabletMenu", o);
+			Write_Attribute("Rows", o.Rows);
+			Write_Attribute("Columns", o.Columns);
 			Write_Aliases(o.Aliases);
 			foreach (TabletMenuItem item in o.MenuItems)
 				Write_Element("TabletMenuItem", item);
@@ -387,7 +387,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a mouse or digitizer button group with its buttons.</summary>
 		private void Write_ButtonGroup(ButtonGroup o)
 		{
-			Begin("ButtonGroup", o);
+			Write_ElementStart("ButtonGroup", o);
 			foreach (ButtonItem item in o.ButtonItems)
 				Write_Element("ButtonItem", item);
 			WriteEndElement();
@@ -396,28 +396,28 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a shortcut key.</summary>
 		private void Write_MenuAccelerator(MenuAccelerator o)
 		{
-			Begin("MenuAccelerator", o);
-			A("MenuName", o.MenuName);
-			A("MenuSubName", o.MenuSubName);
-			A("bUseVirtual", o.VirtCode);
-			A("OverrideItem", o.ItemOverride);
+			Write_ElementStart("MenuAccelerator", o);
+			Write_Attribute("MenuName", o.MenuName);
+			Write_Attribute("MenuSubName", o.MenuSubName);
+			Write_Attribute("bUseVirtual", o.VirtCode);
+			Write_Attribute("OverrideItem", o.ItemOverride);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a temporary override with its second macro.</summary>
 		private void Write_Override(TemporaryOverride o)
 		{
-			Begin("Override", o);
-			A("MacroRef", o.Macro2ID);
+			Write_ElementStart("Override", o);
+			Write_Attribute("MacroRef", o.Macro2ID);
 			WriteEndElement();
 		}
 
 		/// <summary>Writes a double-click action with its command.</summary>
 		private void Write_DoubleClickAction(DoubleClickAction o)
 		{
-			Begin("DoubleClickAction", o);
-			A("DxfName", o.DxfName);
-			A("PropertyValue", o.PropertyValue);
+			Write_ElementStart("DoubleClickAction", o);
+			Write_Attribute("DxfName", o.DxfName);
+			Write_Attribute("PropertyValue", o.PropertyValue);
 			if (o.Command != null)
 				Write_Element("Command", o.Command);
 			WriteEndElement();
@@ -426,9 +426,9 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes an object type of the quick properties or rollover tooltips with its properties.</summary>
 		private void Write_QuickObjectType(ObjectType o)
 		{
-			Begin("QuickObjectType", o);
-			A("ShowProperties", o.ShowProperties);
-			A("MaintainAspectRatio", o.MaintainAspectRatio);
+			Write_ElementStart("QuickObjectType", o);
+			Write_Attribute("ShowProperties", o.ShowProperties);
+			Write_Attribute("MaintainAspectRatio", o.MaintainAspectRatio);
 			foreach (ObjectPropertyBase property in o.Properties)
 				Write_Element("QuickObjectProperty", property);
 			WriteEndElement();
@@ -437,7 +437,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes a quick access toolbar with its items.</summary>
 		private void Write_QuickAccessToolbar(QuickAccessToolbar o)
 		{
-			Begin("QuickAccessToolbar", o);
+			Write_ElementStart("QuickAccessToolbar", o);
 			Write_Aliases(o.Aliases);
 			foreach (RibbonItem item in o.QuickAccessToolbarItems)
 				Write_RibbonItem(item);
@@ -447,10 +447,10 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>Writes the ribbon root: its panels, tabs and tab selectors.</summary>
 		private void Write_RibbonRoot(RibbonRoot o)
 		{
-			Begin("RibbonRoot", o);
-			Root<RibbonItem>("RibbonPanelSourceCollection", o.PanelSources, Write_RibbonItem);
-			Root<RibbonItem>("RibbonTabSourceCollection", o.TabSources, tab => Write_Ribbon("RibbonTabSource", tab));
-			Root<RibbonItem>("RibbonTabSelectors", o.TabSelectors, selector => Write_Ribbon("RibbonTabSelector", selector));
+			Write_ElementStart("RibbonRoot", o);
+			Write_ItemsRoot<RibbonItem>("RibbonPanelSourceCollection", o.PanelSources, Write_RibbonItem);
+			Write_ItemsRoot<RibbonItem>("RibbonTabSourceCollection", o.TabSources, tab => Write_Ribbon("RibbonTabSource", tab));
+			Write_ItemsRoot<RibbonItem>("RibbonTabSelectors", o.TabSelectors, selector => Write_Ribbon("RibbonTabSelector", selector));
 			WriteEndElement();
 		}
 
@@ -460,8 +460,8 @@ namespace Autodesk.AutoCAD.Customization
 		/// </summary>
 		private void Write_Ribbon(string n, RibbonItem o)
 		{
-			Begin(n, o);
-			A("Text", o.Text);
+			Write_ElementStart(n, o);
+			Write_Attribute("Text", o.Text);
 			foreach (object child in o.Children())
 			{
 				if (child is RibbonCommandHolder)

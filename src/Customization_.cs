@@ -374,6 +374,13 @@ namespace Autodesk.AutoCAD.Customization
         }
         
         /// <summary>
+        /// Initializes the IDs.
+        /// </summary>
+        protected override void InitIDs()
+        {
+        }
+        
+        /// <summary>
         /// Constructor
         /// </summary>
         public XmlSerializationReader2() : base() {}

@@ -11,24 +11,24 @@ namespace Autodesk.AutoCAD.Customization {
         /// The menu group that holds the collection; held weakly.
         /// </summary>
         public MenuGroup Owner {
-            get { return _owner == null ? null : _owner.Target as MenuGroup; }
-            set { _owner = value == null ? null : new WeakReference(value); }
+            get { return this._owner == null ? null : this._owner.Target as MenuGroup; }
+            set { this._owner = value == null ? null : new WeakReference(value); }
         }
 
         /// <summary>
         /// The item at that index.
         /// </summary>
         public ElementBase this[int index] {
-            get { return (ElementBase)List[index]; }
-            set { List[index] = value; }
+            get { return (ElementBase)this.List[index]; }
+            set { this.List[index] = value; }
         }
 
         /// <summary>
         /// Marks the owner modified, unless a file is being parsed.
         /// </summary>
         protected virtual void OnModified() {
-            if (!CustomizationSection.IsParsing && Owner != null)
-                Owner.SetIsModified();
+            if (!CustomizationSection.IsParsing && this.Owner != null)
+                this.Owner.SetIsModified();
         }
 
         protected override void OnInsertComplete(int index, object obj) {
@@ -44,27 +44,27 @@ namespace Autodesk.AutoCAD.Customization {
         }
 
         public int Add(object value) {
-            return List.Add(value);
+            return this.List.Add(value);
         }
 
         public int IndexOf(object value) {
-            return List.IndexOf(value);
+            return this.List.IndexOf(value);
         }
 
         public bool Contains(object value) {
-            return List.Contains(value);
+            return this.List.Contains(value);
         }
 
         public void Insert(int index, object value) {
-            List.Insert(index, value);
+            this.List.Insert(index, value);
         }
 
         public void Remove(int index) {
-            List.RemoveAt(index);
+            this.List.RemoveAt(index);
         }
 
         public void Remove(object value) {
-            List.Remove(value);
+            this.List.Remove(value);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Autodesk.AutoCAD.Customization {
         /// </summary>
         public void InsertRange(int index, ICollection items) {
             foreach (object item in items)
-                List.Insert(index++, item);
+                this.List.Insert(index++, item);
         }
 
         internal MenuGroupItemsCollection(MenuGroup owner) {

@@ -108,11 +108,4 @@ namespace Autodesk.AutoCAD.Customization
 				_package.Close();
 		}
 	}
-
-	internal partial class XmlSerializationReader2
-	{
-		protected override void InitIDs()
-		{
-		}
-	}
 }
