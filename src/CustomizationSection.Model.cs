@@ -84,11 +84,11 @@ namespace Autodesk.AutoCAD.Customization
 
 		/// <summary>
 		/// Writes the section to CUIFileName; false for a plain save (saveAs false) of a read-only
-		/// section, which leaves the file as it was.
+		/// section, which leaves the file as it was, and for a section without a file name.
 		/// </summary>
 		internal bool Save(bool saveAs)
 		{
-			if (ReadOnly && !saveAs)
+			if ((ReadOnly && !saveAs) || _fileName == null)
 				return false;
 			mImpl.Write(_fileName);
 			return true;

@@ -173,6 +173,7 @@ namespace Customization.Tests
 		{
 			CustomizationSection cs = BuildFullModel();
 			string dir = NewFolder(), first = Path.Combine(dir, "first.cui"), second = Path.Combine(dir, "second.cui");
+			Assert.False(cs.Save());
 			Assert.True(cs.SaveAs(first));
 			Assert.Equal(first, cs.CUIFileName);
 			var read = new CustomizationSection(first);
