@@ -63,7 +63,7 @@ namespace Autodesk.AutoCAD.Customization
 		{
 			try
 			{
-				return new MenuPackage { _package = write ? Package.Open(fileName, FileMode.Create) : Package.Open(fileName, FileMode.Open, FileAccess.Read) };
+				return new MenuPackage { _package = write ? Package.Open(fileName, FileMode.Create) : Package.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read) };
 			}
 			catch (Exception e) when (e is InvalidDataException || e is FileFormatException)
 			{
