@@ -32,11 +32,11 @@ namespace Autodesk.AutoCAD.Customization
 
 		/// <summary>
 		/// Opens the named file (as named, else beside this section's file) and adds it as a partial
-		/// file; false when the file is missing or already listed.
+		/// file; false when the file is missing or already loaded.
 		/// </summary>
 		internal bool AddPartialMenu(string name)
 		{
-			if (PartialFiles.Contains(name))
+			if (_partials.ContainsValue(name))
 				return false;
 			string path = name;
 			if (!File.Exists(path) && _cs.CUIFileName != null)
@@ -59,14 +59,14 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>AddPartialMenu, listing the partial under that name.</summary>
 		private bool AddPartialMenu(CustWrap partialCui, bool mergeWorkspaces, string listedName)
 		{
-			if (_partials.ContainsKey(partialCui) || (listedName != null && PartialFiles.Contains(listedName)))
+			if (_partials.ContainsKey(partialCui) || (listedName != null && _partials.ContainsValue(listedName)))
 				return false;
 			string group = partialCui.MenuGroupName;
 			if (FindLoaded(c => string.Equals(c.MenuGroupName, group, StringComparison.OrdinalIgnoreCase)) != null)
 				throw new DuplicateContainerException();
 			_partials.Add(partialCui, listedName);
 			partialCui.ParentCUI = this;
-			if (listedName != null)
+			if (listedName != null && !PartialFiles.Contains(listedName))
 			{
 				PartialFiles.Add(listedName);
 				PartialFiles.Owner.SetIsModified();

@@ -58,13 +58,13 @@ namespace Autodesk.AutoCAD.Customization
 					add(ws);
 		}
 
-		/// <summary>Removes from each workspace of the section the reference that find finds.</summary>
+		/// <summary>Removes from each workspace of the section every reference that find finds.</summary>
 		private void RemoveFromAllWorkspaces(Func<Workspace, CustomizationElement> find)
 		{
 			foreach (Workspace ws in _cs.Workspaces)
 			{
-				CustomizationElement r = find(ws);
-				if (r != null)
+				CustomizationElement r;
+				while ((r = find(ws)) != null)
 					r.OwningCollection.Remove(r);
 			}
 		}

@@ -42,6 +42,9 @@ namespace Customization.Tests
 
 			Assert.True(cs.Save());
 			Assert.True(new CustomizationSection(Path.Combine(folder, "main.cui")).HeaderSection.CommonConfiguration.CommonItems.PartialCuiFiles.Contains("part.cuix"));
+			var reopened = new CustomizationSection(Path.Combine(folder, "main.cui"));
+			Assert.True(reopened.AddPartialMenu("part.cuix"));
+			Assert.Single(reopened.HeaderSection.CommonConfiguration.CommonItems.PartialCuiFiles);
 			files.Replace("other.cuix", "part.cuix");
 			Assert.Equal("other.cuix", files[0]);
 			files.Replace("part.cuix", "other.cuix");

@@ -80,6 +80,10 @@ namespace Customization.Tests
 			}
 			Assert.Empty(one.WorkspaceToolbars);
 			Assert.Empty(two.WorkspacePopMenus);
+			cs.CreateWSPop(one, pm, "a");
+			cs.CreateWSPop(one, pm, "b");
+			cs.RemoveWSPopFromAllWorkspaces(pm, other);
+			Assert.Empty(one.WorkspacePopMenus);
 			cs.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "ws.cui"));
 			var back = (Workspace)new CustomizationSection(cs.CUIFileName).Workspaces[1];
 			Assert.Equal(("Two", 0, 0, 1), (back.Name, back.WorkspaceToolbars.Count, back.WorkspacePopMenus.Count, back.WorkspaceQuickAccessToolbars.Count));
