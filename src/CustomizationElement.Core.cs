@@ -237,7 +237,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal override IEnumerable Children()
 		{
 			yield return Workspaces;
-			yield return Workspaces.WorkspaceConfigurations;
+			yield return Workspaces.WorkspaceConfigurations.Sections;
 			yield return CommonConfiguration;
 		}
 	}

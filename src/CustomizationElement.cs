@@ -31,13 +31,21 @@ namespace Autodesk.AutoCAD.Customization
 		/// </summary>
 		public virtual void Replace(CustomizationElement replacementElement)
 		{
+			IList held = replacementElement.OwningCollection;
+			if (held != null && replacementElement != this && held.Contains(replacementElement))
+				held.Remove(replacementElement);
 			IList list = OwningCollection;
 			int index = list == null ? -1 : list.IndexOf(this);
 			var section = CustomizationSection;
 			if (section != null)
-				section.UIDTable.Remove(ElementID, this);
+				foreach (ElementBase e in Descendants())
+					if (e is CustomizationElement)
+						section.UIDTable.Remove(((CustomizationElement)e).ElementID, (CustomizationElement)e);
 			replacementElement.Parent = Parent;
 			replacementElement.ElementID = ElementID;
+			foreach (ElementBase e in replacementElement.Descendants())
+				if (e is CustomizationElement)
+					((CustomizationElement)e).Register();
 			if (index >= 0)
 				list[index] = replacementElement;
 		}

@@ -122,6 +122,10 @@ namespace Autodesk.AutoCAD.Customization {
 			string uid = removed.ElementID;
 			foreach (ElementBase e in System.Linq.Enumerable.ToList(section.Descendants())) {
 				var r = e as CustomizationElement;
+				if (r is TemporaryOverride && ((TemporaryOverride)r).Macro2ID == uid)
+					((TemporaryOverride)r).Macro2ID = null;
+				if (e is ToolPanelRef && ((ToolPanelRef)e).ToolPanelID == uid)
+					((ToolPanelRef)e).ToolPanelID = null;
 				if (r == null || r.RefID != uid)
 					continue;
 				if (!r.RemovedWithTarget)
@@ -141,7 +145,7 @@ namespace Autodesk.AutoCAD.Customization {
 				return;
 			if (val is CustomizationElement && obj is CustomizationElement)
 				((CustomizationElement)val).Replace((CustomizationElement)obj);
-			else
+			if ((index = list.IndexOf(val)) >= 0)
 				list[index] = obj;
 		}
 

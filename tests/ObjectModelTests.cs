@@ -146,6 +146,8 @@ namespace Customization.Tests
 			var panelCopy = (Panel)setCopy.Panels[0];
 			Assert.Equal(new object[] { "P", "P1", toolPanel.ElementID }, new object[] { panelCopy.Name, panelCopy.Aliases[0], panelCopy.ToolPanelRef.ToolPanelID });
 			Assert.Equal(7, mg.ToolPanels.Clone(toolPanel, null, ref action).Width);
+			mg.ToolPanels.Remove(toolPanel);
+			Assert.Null(panelCopy.ToolPanelRef.ToolPanelID);
 			var mouse = new ButtonGroup("Mouse", false, mg);
 			new ButtonItem(mouse, macro);
 			var mouseCopy = (ButtonGroup)mg.MouseButtons.Clone(mouse, null, ref action);
@@ -178,10 +180,25 @@ namespace Customization.Tests
 			Assert.Null(cs.LookupElement(first.ElementID));
 			Assert.Empty(ws.WorkspaceToolbars);
 			var click = new DoubleClickAction(mg, null, "LINE", null, macro, -1);
+			var over = new TemporaryOverride(mg, null, macro);
 			macro.Parent.MenuMacros.Remove(macro);
 			Assert.Null(tbCopy.ToolbarItems[0].RefID);
 			Assert.Null(click.Command.RefID);
+			Assert.Null(over.Macro2ID);
 			Assert.Null(cs.LookupElement(macro.ElementID));
+
+			// A replacement made in the same menu group moves into the place; the UIDs below both follow.
+			var other = new Toolbar("Other", mg);
+			var button = new ToolbarButton(other, null, -1);
+			mg.Toolbars.Replace(tbCopy, other);
+			Assert.Equal(new[] { other, foreign }, mg.Toolbars.Cast<Toolbar>());
+			Assert.Null(cs.LookupElement(tbCopy.ToolbarItems[0].ElementID));
+			Assert.Same(button, cs.LookupElement(button.ElementID));
+			var added = new WorkspaceToolbar();
+			ws.WorkspaceToolbars.Add(added);
+			var put = new WorkspaceToolbar();
+			ws.WorkspaceToolbars.Replace(added, put);
+			Assert.Same(put, ws.WorkspaceToolbars[0]);
 		}
 
 		[Fact]

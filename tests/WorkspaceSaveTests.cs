@@ -50,6 +50,7 @@ namespace Customization.Tests
 			Assert.Equal(10, ((WorkspaceToolbar)backWs.WorkspaceToolbars[0]).XVal);
 			Assert.Equal(5, ((WorkspaceDockableWindow)backWs.DockableWindows[0]).ShowState);
 			Assert.Equal("<B/><A/>", back.Workspaces.WorkspaceConfigurations.Sections[0].Data);
+			Assert.Same(back.HeaderSection, back.Workspaces.WorkspaceConfigurations.Sections[0].Parent);
 
 			// Saved again: the workspace, its entries and its configuration are updated, not duplicated.
 			Assert.Same(ws, SaveLayout(cs, 50));
