@@ -265,6 +265,7 @@ namespace Autodesk.AutoCAD.Customization
 		internal TabletMenu(TabletMenu original, MenuGroup parent, int index)
 			: base(parent)
 		{
+			Name = original.Name;
 			ConstructorGuts(parent, new AliasCollection(this, original.Aliases.ToStringCollection()), original.Rows, original.Columns, index);
 			foreach (TabletMenuItem item in original.MenuItems)
 				new TabletMenuItem(this, item, -1);
@@ -534,6 +535,19 @@ namespace Autodesk.AutoCAD.Customization
 			AddToParent(index);
 		}
 
+		/// <summary>A copy of the object type with its properties at that index, with new UIDs.</summary>
+		internal ObjectType(ObjectType original, MenuGroup parent, int index)
+			: base(parent)
+		{
+			CopyFrom(original);
+			IsRolloverTooltip = original.IsRolloverTooltip;
+			ShowProperties = original.ShowProperties;
+			MaintainAspectRatio = original.MaintainAspectRatio;
+			AddToParent(index);
+			foreach (ObjectPropertyBase property in original.Properties)
+				new ObjectProperty(this, property.Name).RefID = property.RefID;
+		}
+
 		/// <summary>The class name of the objects.</summary>
 		internal string ClassName
 		{
@@ -555,6 +569,11 @@ namespace Autodesk.AutoCAD.Customization
 		internal override IList CollectionFor(ElementBase child)
 		{
 			return child is ObjectPropertyBase ? Properties : null;
+		}
+
+		internal override CustomizationElement CopyTo(ElementBase parent, int index)
+		{
+			return new ObjectType(this, (MenuGroup)parent, index);
 		}
 	}
 

@@ -160,7 +160,12 @@ namespace Customization.Tests
 			Assert.Same(rowCopy.Items[0], cs.LookupElement(rowCopy.Items[0].ElementID));
 			Assert.NotNull(ribbonCopy.DialogBoxLauncher);
 
-			var tablet = new TabletMenu(mg);
+			var tablet = new TabletMenu(mg) { Name = "Tablet1" };
+			Assert.Equal("Tablet1", mg.TabletMenus.Clone(tablet, null, ref action).Name);
+			var type = new ObjectType(mg, null, "LINE", true, false);
+			new ObjectProperty(type, "Color");
+			var typeCopy = (ObjectType)mg.QuickProperties.Clone(type, type, ref action);
+			Assert.Equal(new object[] { typeCopy, "LINE", true, "Color" }, new object[] { mg.QuickProperties[0], typeCopy.Name, typeCopy.ShowProperties, typeCopy.Properties[0].Name });
 			TabletMenuItem t1 = new TabletMenuItem(tablet, macro), t2 = new TabletMenuItem(tablet, macro);
 			tablet.MenuItems.Clear();
 			tablet.MenuItems.InsertRange(0, new ArrayList { t2, "not an item", t1 });
