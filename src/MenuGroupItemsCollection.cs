@@ -37,9 +37,12 @@ namespace Autodesk.AutoCAD.Customization {
         }
 
         /// <summary>
-        /// Drops the UIDs of a removed element and the references to it.
+        /// Drops the UIDs of a removed element (of a macro group's macros) and the references to it.
         /// </summary>
         internal void RemoveReferences(object obj) {
+            if (obj is MacroGroup)
+                foreach (MenuMacro macro in ((MacroGroup)obj).MenuMacros)
+                    ElementBase.DropReferences(macro);
             ElementBase.DropReferences(obj as CustomizationElement);
         }
 

@@ -38,10 +38,16 @@ namespace Autodesk.AutoCAD.Customization {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
         }
 
-        protected override void OnClear()
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            base.OnRemoveComplete(index, value);
+            this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
+        }
+
+        protected override void OnClearComplete()
         {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
-            base.OnClear();
+            base.OnClearComplete();
         }
     }
 }

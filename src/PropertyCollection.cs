@@ -38,17 +38,23 @@ namespace Autodesk.AutoCAD.Customization {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset );
         }
 
-        protected override void OnClear()
+        protected override void OnInsertComplete(int index, object value)
+        {
+            base.OnInsertComplete(index, value);
+            this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
+        }
+
+        protected override void OnClearComplete()
         {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
-            base.OnClear();
+            base.OnClearComplete();
         }
         
         public ObjectType ObjectTypeInfo 
         {
           get
           {
-            return (ObjectType)this.Owner.Parent;
+            return (this.Owner as ObjectType) ?? (ObjectType)this.Owner.Parent;
           }
         }
         public bool Initialized

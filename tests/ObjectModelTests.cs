@@ -182,6 +182,11 @@ namespace Customization.Tests
 			Assert.Null(tbCopy.ToolbarItems[0].RefID);
 			Assert.Null(click.Command.RefID);
 			Assert.Null(cs.LookupElement(macro.ElementID));
+			var arc = new MenuMacro(new MacroGroup("Other", mg), "Arc", "^C^C_arc", "tag");
+			var arcButton = new ToolbarButton(tbCopy, arc, -1);
+			mg.MacroGroups.Remove(arc.Parent);
+			Assert.Null(arcButton.RefID);
+			Assert.Null(cs.LookupElement(arc.ElementID));
 		}
 
 		[Fact]
@@ -215,11 +220,20 @@ namespace Customization.Tests
 			property.PropertyName = "Layer";
 			type.ClassName = "CIRCLE";
 			type.Properties.Remove(property);
-			Assert.Equal(new[] { "types Reset", "PropertyName", "ClassName", "properties Reset" }, events);
+			Assert.Equal(new[] { "types Reset", "properties Reset", "PropertyName", "ClassName", "properties Reset" }, events);
 			Assert.Empty(type.Properties);
 			new ObjectType(cs.MenuGroup, null, "ARC", false, false);
 			new ObjectType(cs.MenuGroup, "CIRCLE", "POINT", false, false);
 			Assert.Equal("POINT", ((ObjectType)cs.MenuGroup.QuickProperties[1]).Name);
+			Assert.Same(type, type.Properties.ObjectTypeInfo);
+			var counts = new List<int>();
+			cs.MenuGroup.QuickProperties.CollectionChanged += (o, e) => counts.Add(cs.MenuGroup.QuickProperties.Count);
+			type.Properties.CollectionChanged += (o, e) => counts.Add(type.Properties.Count);
+			cs.MenuGroup.QuickProperties.Remove(type);
+			cs.MenuGroup.QuickProperties.Clear();
+			new ObjectProperty(type, "Color");
+			type.Properties.Clear();
+			Assert.Equal(new[] { 2, 0, 1, 0 }, counts);
 		}
 
 		[Fact]
