@@ -191,6 +191,11 @@ namespace Customization.Tests
 			Assert.Null(click.Command.RefID);
 			Assert.Null(over.Macro2ID);
 			Assert.Null(cs.LookupElement(macro.ElementID));
+			var arc = new MenuMacro(new MacroGroup("Other", mg), "Arc", "^C^C_arc", "tag");
+			var arcButton = new ToolbarButton(tbCopy, arc, -1);
+			mg.MacroGroups.Remove(arc.Parent);
+			Assert.Null(arcButton.RefID);
+			Assert.Null(cs.LookupElement(arc.ElementID));
 
 			// A replacement made in the same menu group moves into the place; the UIDs below both follow.
 			var other = new Toolbar("Other", mg);
@@ -237,11 +242,20 @@ namespace Customization.Tests
 			property.PropertyName = "Layer";
 			type.ClassName = "CIRCLE";
 			type.Properties.Remove(property);
-			Assert.Equal(new[] { "types Reset", "PropertyName", "ClassName", "properties Reset" }, events);
+			Assert.Equal(new[] { "types Reset", "properties Reset", "PropertyName", "ClassName", "properties Reset" }, events);
 			Assert.Empty(type.Properties);
 			new ObjectType(cs.MenuGroup, null, "ARC", false, false);
 			new ObjectType(cs.MenuGroup, "CIRCLE", "POINT", false, false);
 			Assert.Equal("POINT", ((ObjectType)cs.MenuGroup.QuickProperties[1]).Name);
+			Assert.Same(type, type.Properties.ObjectTypeInfo);
+			var counts = new List<int>();
+			cs.MenuGroup.QuickProperties.CollectionChanged += (o, e) => counts.Add(cs.MenuGroup.QuickProperties.Count);
+			type.Properties.CollectionChanged += (o, e) => counts.Add(type.Properties.Count);
+			cs.MenuGroup.QuickProperties.Remove(type);
+			cs.MenuGroup.QuickProperties.Clear();
+			new ObjectProperty(type, "Color");
+			type.Properties.Clear();
+			Assert.Equal(new[] { 2, 0, 1, 0 }, counts);
 		}
 
 		[Fact]
