@@ -333,13 +333,17 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// Reads the current element into the parent: a container's items, a string of a list, or an
 		/// element with what every element has and what it holds. Skipped names and unknown elements
-		/// are passed over.
+		/// are passed over; a skipped menu group takes its ribbon root, which a package holds apart.
 		/// </summary>
 		private void Read_Element(ElementBase parent)
 		{
 			string n = Reader.LocalName;
 			if (CUIParser.itemsToSkip.Contains(n) || CUIParser.itemsToSkip.Contains(Reader.GetAttribute(id75_Name)))
+			{
+				if (Read_IsElement(id5_MenuGroup))
+					CUIParser.itemsToSkip.Add(id_RibbonRoot);
 				Reader.Skip();
+			}
 			else if (Read_IsElement(id3_FileVersion))
 				Read_FileVersion(((CustomizationSection)parent).FileVersionInternal);
 			else if (IsContainer())

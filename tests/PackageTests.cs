@@ -19,6 +19,7 @@ namespace Customization.Tests
 				Assert.Equal(new[] { "MenuGroup.cui", "RibbonRoot.cui" }, zip.Entries.Select(e => e.FullName).Where(n => n.EndsWith(".cui")).OrderBy(n => n));
 			FileTests.AssertSameModel(cs, new CustomizationSection(package));
 			FileTests.AssertSameModel(new CustomizationSection(xml), new CustomizationSection(package));
+			Assert.Empty(new CustomizationSection(package, null, false, false, null, new[] { cs.MenuGroup.Name }).MenuGroup.RibbonRoot.PanelSources);
 			using (File.OpenRead(package))
 				Assert.Equal(cs.MenuGroup.Name, new CustomizationSection(package).MenuGroup.Name);
 		}
