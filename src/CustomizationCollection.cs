@@ -115,6 +115,11 @@ namespace Autodesk.AutoCAD.Customization {
                 this.OnModified();
             }
         }
+
+        protected override void OnClearComplete() {
+            if (!this._beginUpdate && !CustomizationSection.IsParsing)
+                this.OnModified();
+        }
         
         internal virtual void PostProcessCollection(CustomizationElement owner) {
             this.Owner = owner;

@@ -327,10 +327,11 @@ namespace Autodesk.AutoCAD.Customization
 			set { Set(ref _name, value); }
 		}
 
-		/// <summary>True once anything in the menu group has changed.</summary>
+		/// <summary>True once anything in the menu group has changed; a save clears it.</summary>
 		internal bool IsModified
 		{
 			get { return _isModified; }
+			set { _isModified = value; }
 		}
 
 		/// <summary>Marks the menu group modified and tells the section.</summary>

@@ -84,13 +84,16 @@ namespace Autodesk.AutoCAD.Customization
 
 		/// <summary>
 		/// Writes the section to CUIFileName; false for a plain save (saveAs false) of a read-only
-		/// section, which leaves the file as it was, and for a section without a file name.
+		/// section, which leaves the file as it was, and for a section without a file name. A written
+		/// section is no longer modified.
 		/// </summary>
 		internal bool Save(bool saveAs)
 		{
 			if ((ReadOnly && !saveAs) || _fileName == null)
 				return false;
 			mImpl.Write(_fileName);
+			_headerSectionIsModified = _workspacesAreModified = false;
+			_menuGroup.IsModified = false;
 			return true;
 		}
 

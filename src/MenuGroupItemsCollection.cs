@@ -101,6 +101,11 @@ namespace Autodesk.AutoCAD.Customization {
                 this.OnModified();
             }
         }
+
+        protected override void OnClearComplete() {
+            if (!CustomizationSection.IsParsing)
+                this.OnModified();
+        }
         
         internal virtual void PostProcessCollection(MenuGroup owner) {
             this.Owner = owner;

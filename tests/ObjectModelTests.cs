@@ -91,6 +91,8 @@ namespace Customization.Tests
 			cs.Modified += (o, e) => fired++;
 			cs.SetIsModified();
 			Assert.Equal(1, fired);
+			Assert.True(cs.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "saved.cui")));
+			Assert.False(cs.WorkspacesAreModified || cs.MenuGroup.IsModified);
 		}
 
 		[Fact]
@@ -112,6 +114,8 @@ namespace Customization.Tests
 			Assert.False(cs.WorkspacesAreModified);
 			ws.WorkspaceToolbars.EndUpdate();
 			Assert.True(cs.WorkspacesAreModified);
+			cs.MenuGroup.Toolbars.Clear();
+			Assert.True(cs.MenuGroup.IsModified);
 		}
 
 		[Fact]
