@@ -192,12 +192,15 @@ namespace Autodesk.AutoCAD.Customization
 			if (_savingConfig != null)
 			{
 				_savingConfig.Name = ws.Name;
-				_savingConfig.Parent = _cs.HeaderSection;
+				_savingConfig.PostProcessTree(_cs.HeaderSection);
 				int index = ConfigIndex(ws.Name);
 				if (index < 0)
 					WorkspaceConfigs.Add(_savingConfig);
 				else
+				{
+					ElementBase.DropReferences(WorkspaceConfigs[index]);
 					WorkspaceConfigs[index] = _savingConfig;
+				}
 				_cs.SetHeaderSectionIsModified();
 			}
 			_savingWorkspace = null;
@@ -217,6 +220,7 @@ namespace Autodesk.AutoCAD.Customization
 			int index = ConfigIndex(name);
 			if (index < 0)
 				return;
+			ElementBase.DropReferences(WorkspaceConfigs[index]);
 			WorkspaceConfigs.RemoveAt(index);
 			_cs.SetHeaderSectionIsModified();
 		}

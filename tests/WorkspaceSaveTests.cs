@@ -43,6 +43,7 @@ namespace Customization.Tests
 			var config = Assert.Single(cs.Workspaces.WorkspaceConfigurations.Sections);
 			Assert.Equal("Drafting", config.Name);
 			Assert.Equal("<B/><A/>", config.Data);
+			Assert.Same(config, cs.LookupElement(config.ElementID));
 
 			cs.SaveAs(System.IO.Path.Combine(FileTests.NewFolder(), "layout.cui"));
 			var back = new CustomizationSection(cs.CUIFileName);
@@ -51,6 +52,9 @@ namespace Customization.Tests
 			Assert.Equal(5, ((WorkspaceDockableWindow)backWs.DockableWindows[0]).ShowState);
 			Assert.Equal("<B/><A/>", back.Workspaces.WorkspaceConfigurations.Sections[0].Data);
 			Assert.Same(back.HeaderSection, back.Workspaces.WorkspaceConfigurations.Sections[0].Parent);
+			string backConfig = back.Workspaces.WorkspaceConfigurations.Sections[0].ElementID;
+			back.deleteWorkspaceConfig("Drafting");
+			Assert.Null(back.LookupElement(backConfig));
 
 			// Saved again: the workspace, its entries and its configuration are updated, not duplicated.
 			Assert.Same(ws, SaveLayout(cs, 50));
@@ -59,6 +63,7 @@ namespace Customization.Tests
 			Assert.Single(ws.WorkspacePopMenus);
 			Assert.Single(ws.DockableWindows);
 			Assert.Equal("<B/><A/>", Assert.Single(cs.Workspaces.WorkspaceConfigurations.Sections).Data);
+			Assert.Null(cs.LookupElement(config.ElementID));
 
 			// A toolbar or menu that the section does not hold, or an unknown workspace, gives nothing.
 			Assert.Null(cs.UpdateWSToolbar("Drafting", "Missing", "d", 0, 0, 0, 0, 0, 0, 0));
