@@ -206,7 +206,11 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// DoubleClickAction reference.
 		/// </summary>
-		public DoubleClickCmd(DoubleClickAction parent) : base((ElementBase)parent) {}
+		public DoubleClickCmd(DoubleClickAction parent) : base((ElementBase)parent)
+		{
+			if (parent != null)
+				parent.Command = this;
+		}
 
 		internal override void PostProcess(ElementBase i)
 		{

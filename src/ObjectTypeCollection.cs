@@ -44,6 +44,12 @@ namespace Autodesk.AutoCAD.Customization {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
         }
 
+        protected override void OnSetComplete(int index, object oldValue, object newValue)
+        {
+            base.OnSetComplete(index, oldValue, newValue);
+            this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);
+        }
+
         protected override void OnClearComplete()
         {
             this.OnCollectionChanged(NotifyCollectionChangedAction.Reset);

@@ -14,6 +14,13 @@ namespace Autodesk.AutoCAD.Customization {
         }
         
         /// <summary>
+        /// A tool panel made from the toolbar or tool panel, as the Clone below.
+        /// </summary>
+        public override CustomizationElement Clone(CustomizationElement source, CustomizationElement reference, ref ContainerCloneAction cloneAction) {
+            return this.Clone((Toolbar)source, reference as ToolPanel, ref cloneAction);
+        }
+
+        /// <summary>
         /// A tool panel made from the toolbar, before the reference (at the end when none); the
         /// aliases that another tool panel of the collection holds are stripped.
         /// </summary>

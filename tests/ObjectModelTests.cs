@@ -51,6 +51,8 @@ namespace Customization.Tests
 			}
 			Assert.Equal(elements.Length, new HashSet<string>(System.Linq.Enumerable.Select(elements, e => e.ElementID)).Count);
 			Assert.Same(elements[^1], mg.PanelSets[0]);
+			var command = new DoubleClickCmd((DoubleClickAction)elements[19]);
+			Assert.Same(command, ((DoubleClickAction)elements[19]).Command);
 			Assert.Equal("Line", macro.Macro.Name);
 			Assert.Equal(macro.ElementID, ((ToolbarButton)elements[2]).RefID);
 			var sized = new ImageMenuItem(image, macro, 0);
@@ -146,6 +148,8 @@ namespace Customization.Tests
 			var panelCopy = (Panel)setCopy.Panels[0];
 			Assert.Equal(new object[] { "P", "P1", toolPanel.ElementID }, new object[] { panelCopy.Name, panelCopy.Aliases[0], panelCopy.ToolPanelRef.ToolPanelID });
 			Assert.Equal(7, mg.ToolPanels.Clone(toolPanel, null, ref action).Width);
+			toolPanel.Aliases.Add("T");
+			Assert.Empty(((Toolbar)((MenuGroupItemsCollection)mg.ToolPanels).Clone(toolPanel, null, ref action)).Aliases);
 			mg.ToolPanels.Remove(toolPanel);
 			Assert.Null(panelCopy.ToolPanelRef.ToolPanelID);
 			var mouse = new ButtonGroup("Mouse", false, mg);
@@ -251,11 +255,13 @@ namespace Customization.Tests
 			var counts = new List<int>();
 			cs.MenuGroup.QuickProperties.CollectionChanged += (o, e) => counts.Add(cs.MenuGroup.QuickProperties.Count);
 			type.Properties.CollectionChanged += (o, e) => counts.Add(type.Properties.Count);
+			cs.MenuGroup.QuickProperties.Replace(cs.MenuGroup.QuickProperties[2], new ObjectType());
 			cs.MenuGroup.QuickProperties.Remove(type);
 			cs.MenuGroup.QuickProperties.Clear();
 			new ObjectProperty(type, "Color");
+			type.Properties.Replace(type.Properties[0], new ObjectProperty());
 			type.Properties.Clear();
-			Assert.Equal(new[] { 2, 0, 1, 0 }, counts);
+			Assert.Equal(new[] { 3, 2, 0, 1, 1, 0 }, counts);
 		}
 
 		[Fact]
