@@ -38,9 +38,7 @@ namespace Autodesk.AutoCAD.Customization
 			int index = list == null ? -1 : list.IndexOf(this);
 			var section = CustomizationSection;
 			if (section != null)
-				foreach (ElementBase e in Descendants())
-					if (e is CustomizationElement)
-						section.UIDTable.Remove(((CustomizationElement)e).ElementID, (CustomizationElement)e);
+				DropUIDs(section, this);
 			replacementElement.Parent = Parent;
 			replacementElement.ElementID = ElementID;
 			foreach (ElementBase e in replacementElement.Descendants())

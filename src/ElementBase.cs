@@ -109,6 +109,15 @@ namespace Autodesk.AutoCAD.Customization {
 		}
 
 		/// <summary>
+		/// The element and everything below it leave the UID table of the section.
+		/// </summary>
+		internal static void DropUIDs(CustomizationSection section, ElementBase top) {
+			foreach (ElementBase e in top.Descendants())
+				if (e is CustomizationElement)
+					section.UIDTable.Remove(((CustomizationElement)e).ElementID, (CustomizationElement)e);
+		}
+
+		/// <summary>
 		/// A removed element leaves the UID table with everything below it; elements that refer to
 		/// it drop the reference, and workspace-style references to it leave their collections.
 		/// </summary>
@@ -116,9 +125,7 @@ namespace Autodesk.AutoCAD.Customization {
 			var section = removed == null ? null : removed.CustomizationSection;
 			if (section == null || CustomizationSection.IsParsing)
 				return;
-			foreach (ElementBase e in removed.Descendants())
-				if (e is CustomizationElement)
-					section.UIDTable.Remove(((CustomizationElement)e).ElementID, (CustomizationElement)e);
+			DropUIDs(section, removed);
 			string uid = removed.ElementID;
 			foreach (ElementBase e in System.Linq.Enumerable.ToList(section.Descendants())) {
 				var r = e as CustomizationElement;
