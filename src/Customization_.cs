@@ -410,7 +410,7 @@ namespace Autodesk.AutoCAD.Customization
             }
         }
 		
-		private EventHandler h;
+		private EventHandler _modifiedHandler;
 
         /// <summary>True while a file is parsed.</summary>
         internal bool IsParsing
@@ -421,8 +421,8 @@ namespace Autodesk.AutoCAD.Customization
         /// <summary>Tells the handler that the section changed.</summary>
         internal void OnModified()
         {
-            if (h != null)
-                h(Parent, EventArgs.Empty);
+            if (_modifiedHandler != null)
+                _modifiedHandler(Parent, EventArgs.Empty);
         }
     }
     
