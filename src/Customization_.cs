@@ -212,9 +212,9 @@ namespace Autodesk.AutoCAD.Customization
 				parent.Command = this;
 		}
 
-		internal override void PostProcess(ElementBase i)
+		internal override void PostProcess(ElementBase parent)
 		{
-			base.PostProcess((MenuGroup)i);
+			base.PostProcess((MenuGroup)parent);
 		}
 	}
     
@@ -289,9 +289,9 @@ namespace Autodesk.AutoCAD.Customization
                 base.UpdateRevision();
         }
 
-        internal override void PostProcess(ElementBase i)
+        internal override void PostProcess(ElementBase parent)
         {
-            base.PostProcess(i);
+            base.PostProcess(parent);
         }
 	}
 
@@ -567,9 +567,9 @@ namespace Autodesk.AutoCAD.Customization
 			}
 		}
 
-		internal override void PostProcess(ElementBase i)
+		internal override void PostProcess(ElementBase parent)
 		{
-			base.PostProcess(i);
+			base.PostProcess(parent);
 			}
 	}
 
