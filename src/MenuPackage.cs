@@ -33,9 +33,9 @@ namespace Autodesk.AutoCAD.Customization
 			itemsToSkip = new HashSet<string>();
 		}
 
-		public CUIParser(CustomizationSection i)
+		public CUIParser(CustomizationSection cs)
 		{
-			_cs = i;
+			_cs = cs;
 			MenuPackageSerialization = false;
 			InitIDs();
 		}
