@@ -19,16 +19,16 @@ namespace Autodesk.AutoCAD.Customization
         {
         }
 
-        public CommonConfiguration(HeaderSection i)
-            : base(i)
+        public CommonConfiguration(HeaderSection parent)
+            : base(parent)
         {
             CommonItems = new CommonItems(this);
         }
         
-        internal override void PostProcess(ElementBase i)
+        internal override void PostProcess(ElementBase parent)
  	    {
             // Throws InvalidCastException unless the given element is a HeaderSection.
-            base.PostProcess((HeaderSection)i);
+            base.PostProcess((HeaderSection)parent);
             if (CommonItems != null)
                 CommonItems.PostProcess(this);
 	    }
