@@ -68,8 +68,7 @@ namespace Autodesk.AutoCAD.Customization
         /// <returns>new CuiSerializationReader()</returns>
         protected override System.Xml.Serialization.XmlSerializationReader CreateReader()
         {
-            CuiSerializationReader x = new CuiSerializationReader();
-            return x;
+            return new CuiSerializationReader();
         }
 
         /// <summary>
@@ -78,8 +77,7 @@ namespace Autodesk.AutoCAD.Customization
         /// <returns>new CuiSerializationWriter()</returns>
         protected override System.Xml.Serialization.XmlSerializationWriter CreateWriter()
         {
-            CuiSerializationWriter x = new CuiSerializationWriter();
-            return x;
+            return new CuiSerializationWriter();
         }
 	}
 
@@ -132,8 +130,7 @@ namespace Autodesk.AutoCAD.Customization
         /// <returns>new CuiSerializationReader()</returns>
         protected override System.Xml.Serialization.XmlSerializationReader CreateReader()
         {
-            CuiSerializationReader x = new CuiSerializationReader();
-            return x;
+            return new CuiSerializationReader();
         }
 
         /// <summary>
@@ -142,8 +139,7 @@ namespace Autodesk.AutoCAD.Customization
         /// <returns>new CuiSerializationWriter()</returns>
         protected override System.Xml.Serialization.XmlSerializationWriter CreateWriter()
         {
-            CuiSerializationWriter x = new CuiSerializationWriter();
-            return x;
+            return new CuiSerializationWriter();
         }
 	}
 
