@@ -10,7 +10,7 @@ namespace Autodesk.AutoCAD.Customization
 		/// <summary>
 		/// Constructor.  
 		/// </summary>
-		internal RibbonRoot(MenuGroup i) : base(i) { }
+		internal RibbonRoot(MenuGroup parent) : base(parent) { }
 
 		internal MenuGroup MenuGroup
 		{
@@ -26,9 +26,9 @@ namespace Autodesk.AutoCAD.Customization
 	/// </summary>
 	public class RibbonTabSelector : RibbonItem
 	{
-		internal override void PostProcess(ElementBase i)
+		internal override void PostProcess(ElementBase parent)
 		{
-			base.PostProcess(i);
+			base.PostProcess(parent);
 		}
 		
 		/// <summary/>

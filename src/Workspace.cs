@@ -30,9 +30,9 @@ namespace Autodesk.AutoCAD.Customization
             }
         }
 
-        internal override void PostProcess(ElementBase i)
+        internal override void PostProcess(ElementBase parent)
         {
-            base.PostProcess((Autodesk.AutoCAD.Customization.Workspace)i);
+            base.PostProcess((Autodesk.AutoCAD.Customization.Workspace)parent);
         }
     }
 #pragma warning restore 618
@@ -42,9 +42,9 @@ namespace Autodesk.AutoCAD.Customization
     /// </summary>
     public partial class Workspace : CustomizationElement
     {
-        internal Workspace(Autodesk.AutoCAD.Customization.CustomizationSection i) : base(i)
+        internal Workspace(Autodesk.AutoCAD.Customization.CustomizationSection parent) : base(parent)
         {
-            ConstructorGuts(i);
+            ConstructorGuts(parent);
         }
 
         /// <summary>
