@@ -128,9 +128,9 @@ namespace Autodesk.AutoCAD.Customization {
         protected virtual void OnInsert(int index, CustomizationElement value) {
             if (((CustomizationSection.IsParsing == false) 
                         && (this.Owner != null))) {
-                ElementBase refItemsPanelSet = this.Owner;
-                if ((refItemsPanelSet is HeaderSection)) {
-                    refItemsPanelSet = refItemsPanelSet.Parent;
+                ElementBase owner = this.Owner;
+                if ((owner is HeaderSection)) {
+                    owner = owner.Parent;
                 }
             }
         }
