@@ -39,9 +39,9 @@ namespace Autodesk.AutoCAD.Customization {
 	  int currIndex = index;
 	  for(int i=0; i<items.Count; i++)
 	  {
-		TabletMenuItem temp = items[i] as TabletMenuItem;
-		if(temp != null){
-			this.Insert(currIndex, temp);
+		TabletMenuItem item = items[i] as TabletMenuItem;
+		if(item != null){
+			this.Insert(currIndex, item);
 			currIndex++;
 		}
 	  }
